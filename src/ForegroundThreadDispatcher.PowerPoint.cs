@@ -18,9 +18,9 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed partial record SetReflectionRequest(int SlideIndex, int ShapeIndex, [Description("true to add reflection, false to remove")]
 bool Visible, [Description("Reflection transparency percentage. Zero (0) = fully opaque reflection.")]
-float Transparency, [Description("Reflection size percentage. The height of the reflection relative to the original shape.")]
-float Size, [Description("Reflection blur in points")]
-float Blur);
+float Transparency = 0.5f, [Description("Reflection size percentage. The height of the reflection relative to the original shape.")]
+float Size = 50f, [Description("Reflection blur in points")]
+float Blur = 3f);
 
         /// <summary>
         /// Get reflection properties of shape.

@@ -573,3 +573,94 @@ public enum SmartArtAction
     [JsonStringEnumMemberName("get-node-count")]
     GetNodeCount
 }
+
+/// <summary>
+/// Slide actions
+/// </summary>
+[JsonConverter(typeof(JsonStringEnumConverter<SlideAction>))]
+public enum SlideAction
+{
+    /// <summary>
+    /// Add a blank slide at the end of the presentation
+    /// </summary>
+    [JsonStringEnumMemberName("add-blank")]
+    AddBlank,
+
+    /// <summary>
+    /// Get the number of slides
+    /// </summary>
+    [JsonStringEnumMemberName("get-count")]
+    GetCount,
+
+    /// <summary>
+    /// Delete a slide (requires sessionId, slideIndex)
+    /// </summary>
+    [JsonStringEnumMemberName("delete")]
+    Delete,
+
+    /// <summary>
+    /// Duplicate a slide (requires sessionId, slideIndex)
+    /// </summary>
+    [JsonStringEnumMemberName("duplicate")]
+    Duplicate,
+
+    /// <summary>
+    /// Move a slide to another position (requires sessionId, slideIndex, toPosition)
+    /// </summary>
+    [JsonStringEnumMemberName("move-to")]
+    MoveTo,
+
+    /// <summary>
+    /// Set a slide's solid background color (requires sessionId, slideIndex, red, green, blue)
+    /// </summary>
+    [JsonStringEnumMemberName("set-background-color")]
+    SetBackgroundColor,
+
+    /// <summary>
+    /// Get a slide's background color (requires sessionId, slideIndex)
+    /// </summary>
+    [JsonStringEnumMemberName("get-background-color")]
+    GetBackgroundColor,
+
+    /// <summary>
+    /// Set a slide's two-color gradient background (requires sessionId, slideIndex, red1, green1, blue1, red2, green2, blue2)
+    /// </summary>
+    [JsonStringEnumMemberName("set-gradient-background")]
+    SetGradientBackground,
+
+    /// <summary>
+    /// Get a slide's gradient background (requires sessionId, slideIndex)
+    /// </summary>
+    [JsonStringEnumMemberName("get-gradient-background")]
+    GetGradientBackground,
+
+    /// <summary>
+    /// Add a section (requires sessionId, sectionIndex, sectionName)
+    /// </summary>
+    [JsonStringEnumMemberName("add-section")]
+    AddSection,
+
+    /// <summary>
+    /// Rename a section (requires sessionId, sectionIndex, sectionName)
+    /// </summary>
+    [JsonStringEnumMemberName("rename-section")]
+    RenameSection,
+
+    /// <summary>
+    /// Delete a section, optionally with its slides (requires sessionId, sectionIndex)
+    /// </summary>
+    [JsonStringEnumMemberName("delete-section")]
+    DeleteSection,
+
+    /// <summary>
+    /// Get the number of sections
+    /// </summary>
+    [JsonStringEnumMemberName("get-section-count")]
+    GetSectionCount,
+
+    /// <summary>
+    /// Get a section's name (requires sessionId, sectionIndex)
+    /// </summary>
+    [JsonStringEnumMemberName("get-section-name")]
+    GetSectionName
+}

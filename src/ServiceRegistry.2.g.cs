@@ -2,14 +2,6 @@ using System.ComponentModel;
 using Spectre.Console.Cli;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Versioning;
-using Ralvetor.PowerPointMcp.Core.Services;
-using Ralvetor.PowerPointMcp.Core.Services.Chart;
-using Ralvetor.PowerPointMcp.Core.Services.File;
-using Ralvetor.PowerPointMcp.Core.Services.Image;
-using Ralvetor.PowerPointMcp.Core.Services.Notes;
-using Ralvetor.PowerPointMcp.Core.Services.PowerQuery;
-using Ralvetor.PowerPointMcp.Core.Services.Session;
-using Ralvetor.PowerPointMcp.Core.Services.Shape;
 using Ralvetor.PowerPointMcp.Core.Utilities;
 
 namespace Ralvetor.PowerPointMcp.Generated;
@@ -31,7 +23,7 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed partial record GetNotesTextRequest
         {
-            public int SlideIndex { get; init; }
+            public int SlideIndex { get; init; } = SlideIndex;
         }
 
         /// <summary>

@@ -11,14 +11,6 @@ public static partial class ServiceRegistry
 {
     public static partial class Shape
     {
-        public sealed record AddTextBoxRequest(
-            int SlideIndex,
-            float Left,
-            float Top,
-            float Width,
-            float Height,
-            string Text);
-
         public sealed record AddAutoShapeRequest(
             int SlideIndex,
             string ShapeType,
@@ -54,12 +46,6 @@ public static partial class ServiceRegistry
             int ShapeIndex,
             float Left,
             float Top);
-
-        public sealed record SetSizeRequest(
-            int SlideIndex,
-            int ShapeIndex,
-            float Width,
-            float Height);
 
     }
 

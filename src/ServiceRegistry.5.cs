@@ -238,6 +238,172 @@ public static partial class ServiceRegistry
             public int? ShapeIndex { get; set; }
         }
 
+            /// <summary>
+            /// Arguments of the add-rectangle action.
+            /// </summary>
+            public sealed class AddRectangleArgs
+        {
+            public int? SlideIndex { get; set; }
+            public float? Left { get; set; }
+            public float? Top { get; set; }
+            public float? Width { get; set; }
+            public float? Height { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the add-text-box action.
+            /// </summary>
+            public sealed class AddTextBoxArgs
+        {
+            public int? SlideIndex { get; set; }
+            public float? Left { get; set; }
+            public float? Top { get; set; }
+            public float? Width { get; set; }
+            public float? Height { get; set; }
+            public string? Text { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the add-auto-shape action.
+            /// </summary>
+            public sealed class AddAutoShapeArgs
+        {
+            public int? SlideIndex { get; set; }
+            public string? ShapeType { get; set; }
+            public float? Left { get; set; }
+            public float? Top { get; set; }
+            public float? Width { get; set; }
+            public float? Height { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the add-line action.
+            /// </summary>
+            public sealed class AddLineArgs
+        {
+            public int? SlideIndex { get; set; }
+            public float? BeginX { get; set; }
+            public float? BeginY { get; set; }
+            public float? EndX { get; set; }
+            public float? EndY { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the add-connector action.
+            /// </summary>
+            public sealed class AddConnectorArgs
+        {
+            public int? SlideIndex { get; set; }
+            public string? ConnectorType { get; set; }
+            public float? BeginX { get; set; }
+            public float? BeginY { get; set; }
+            public float? EndX { get; set; }
+            public float? EndY { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the get-count action.
+            /// </summary>
+            public sealed class GetCountArgs
+        {
+            public int? SlideIndex { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the delete action.
+            /// </summary>
+            public sealed class DeleteArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the get-fill action.
+            /// </summary>
+            public sealed class GetFillArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the get-line action.
+            /// </summary>
+            public sealed class GetLineArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the get-rotation action.
+            /// </summary>
+            public sealed class GetRotationArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the set-position action.
+            /// </summary>
+            public sealed class SetPositionArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+            public float? Left { get; set; }
+            public float? Top { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the set-size action.
+            /// </summary>
+            public sealed class SetSizeArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+            public float? Width { get; set; }
+            public float? Height { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the set-fill action.
+            /// </summary>
+            public sealed class SetFillArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+            public byte? Red { get; set; }
+            public byte? Green { get; set; }
+            public byte? Blue { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the set-line action.
+            /// </summary>
+            public sealed class SetLineArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+            public byte? Red { get; set; }
+            public byte? Green { get; set; }
+            public byte? Blue { get; set; }
+            public float? Weight { get; set; }
+            public string? DashStyle { get; set; }
+            public bool? Visible { get; set; }
+        }
+
+            /// <summary>
+            /// Arguments of the set-rotation action.
+            /// </summary>
+            public sealed class SetRotationArgs
+        {
+            public int? SlideIndex { get; set; }
+            public int? ShapeIndex { get; set; }
+            public float? Degrees { get; set; }
+        }
+
         /// <summary>
         /// CLI settings for the 'shape' command.
         /// </summary>

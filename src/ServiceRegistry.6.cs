@@ -9,20 +9,6 @@ namespace Ralvetor.PowerPointMcp.Generated;
     {
         public static partial class Slide
         {
-            public const string AddBlankAction = "add-blank";
-            public const string GetCountAction = "get-count";
-            public const string DeleteAction = "delete";
-            public const string DuplicateAction = "duplicate";
-            public const string MoveToAction = "move-to";
-            public const string SetBackgroundColorAction = "set-background-color";
-            public const string GetBackgroundColorAction = "get-background-color";
-            public const string SetGradientBackgroundAction = "set-gradient-background";
-            public const string GetGradientBackgroundAction = "get-gradient-background";
-            public const string AddSectionAction = "add-section";
-            public const string RenameSectionAction = "rename-section";
-            public const string DeleteSectionAction = "delete-section";
-            public const string GetSectionCountAction = "get-section-count";
-            public const string GetSectionNameAction = "get-section-name";
             /// <summary>
             /// Returns the command name and an anonymous object holding only the arguments that
             /// action uses; the property names must match the Args record properties that

@@ -8,7 +8,7 @@ public static partial class ServiceRegistry
     /// <summary>
     /// Table Service operations
     /// </summary>
-    public static class Table
+    public static partial class Table
     {
         /// <param name="SlideIndex">The 1-based index of the slide containing the table.</param>
         /// <param name="ShapeIndex">The 1-based index of the table shape on the slide.</param>

@@ -1,7 +1,6 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Ralvetor.PowerPointMcp.Core.Models;
-using Ralvetor.PowerPointMcp.Core.Services.TextFrame;
 
 namespace Ralvetor.PowerPointMcp.Generated;
 
@@ -12,9 +11,6 @@ public static partial class ServiceRegistry
 {
     public static partial class TextFrame
     {
-        public sealed partial record GetBoldRequest(
-                int SlideIndex,
-                int ShapeIndex);
         /// <summary>
         /// Red, Green and Blue are bytes, so each channel is limited to 0-255 by the type and
         /// values outside that range cannot be carried. Being a record, two requests with the same
@@ -55,8 +51,5 @@ public static partial class ServiceRegistry
                 int SlideIndex,
                 int ShapeIndex,
                 string FontName);
-        public sealed partial record GetFontNameRequest(
-                int SlideIndex,
-                int ShapeIndex);
     }
 }

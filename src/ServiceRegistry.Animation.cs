@@ -3,8 +3,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization.Metadata;
 using Ralvetor.PowerPointMcp.Core.Cli;
 using Ralvetor.PowerPointMcp.Core.Models;
-using Ralvetor.PowerPointMcp.Core.Models.Results;
-using Ralvetor.PowerPointMcp.Core.Serialization;
 using Ralvetor.PowerPointMcp.Core.Utilities;
 using Spectre.Console.Cli;
 
@@ -87,6 +85,8 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed partial record SetTransitionRequest
         {
+            private float? brp = AdvanceTimeSeconds;
+
             /// <summary>Seconds before auto-advance fires.</summary>
             public float? AdvanceTimeSeconds
             {

@@ -144,19 +144,5 @@ public static partial class ServiceRegistry
                 /// Chart get-chart-title request.
                 /// </summary>
         public sealed record GetChartTitleRequest(int SlideIndex, int ShapeIndex);
-
-                /// <summary>
-                /// Chart set-axis-title request.
-                /// </summary>
-        public sealed partial record SetAxisTitleRequest
-        {
-            public SetAxisTitleRequest(int SlideIndex, int ShapeIndex, string? AxisType, string? Title)
-            {
-                this.SlideIndex = SlideIndex;
-                this.ShapeIndex = ShapeIndex;
-                this.AxisType = AxisType;
-                this.Title = Title;
-            }
-        }
     }
 }

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using Ralvetor.PowerPointMcp.Core.Commands;
-using Ralvetor.PowerPointMcp.Core.Commands.Chart;
-using Ralvetor.PowerPointMcp.Core.Exceptions;
-using Ralvetor.PowerPointMcp.Core.Mcp;
 using Ralvetor.PowerPointMcp.Core.Models;
-using Ralvetor.PowerPointMcp.Core.Models.Results;
 using Ralvetor.PowerPointMcp.Core.Utilities;
 using Spectre.Console.Cli;
 

@@ -1,7 +1,6 @@
 using System.Buffers;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Ralvetor.PowerPointMcp.Core.Commands;
 using Ralvetor.PowerPointMcp.Core.Utilities;
 using Ralvetor.PowerPointMcp.ComInterop.Session;
 

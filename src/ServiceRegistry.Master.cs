@@ -6,19 +6,11 @@ using System.Text.Json.Serialization;
 using System.ComponentModel;
 using Spectre.Console.Cli;
 using Ralvetor.PowerPointMcp.Core.Cli;
-using Ralvetor.PowerPointMcp.Core.Results;
 
 public static partial class ServiceRegistry
 {
     public static partial class Master
     {
-        /// <summary>
-        /// All members default to null so a caller can change only some font attributes; the three
-        /// colour components are separate nullable bytes, so each must be supplied for a full
-        /// colour.
-        /// </summary>
-        public sealed record SetBodyFontRequest(string? FontName = null, float? FontSize = null, bool? Bold = null, byte? Red = null, byte? Green = null, byte? Blue = null);
-
         /// <summary>
         /// Unlike the settings class, the components are non-nullable here, so a request always
         /// carries a complete colour, each component 0 to 255.

@@ -152,16 +152,16 @@ public static partial class ServiceRegistry
         {
             switch (actionString)
             {
-                case GetTitleFontAction: return SetAndReturn(out action, Core.Master.MasterAction.GetTitleFont);
-                case SetTitleFontAction: return SetAndReturn(out action, Core.Master.MasterAction.SetTitleFont);
-                case GetBodyFontAction: return SetAndReturn(out action, Core.Master.MasterAction.GetBodyFont);
-                case SetBodyFontAction: return SetAndReturn(out action, Core.Master.MasterAction.SetBodyFont);
-                case GetBackgroundColorAction: return SetAndReturn(out action, Core.Master.MasterAction.GetBackgroundColor);
-                case SetBackgroundColorAction: return SetAndReturn(out action, Core.Master.MasterAction.SetBackgroundColor);
-                case SetGradientBackgroundAction: return SetAndReturn(out action, Core.Master.MasterAction.SetGradientBackground);
-                case GetGradientBackgroundAction: return SetAndReturn(out action, Core.Master.MasterAction.GetGradientBackground);
-                case ListMastersAction: return SetAndReturn(out action, Core.Master.MasterAction.ListMasters);
-                case DeleteMasterAction: return SetAndReturn(out action, Core.Master.MasterAction.DeleteMaster);
+                case GetTitleFontAction: return SetAndReturn(out action, MasterAction.GetTitleFont);
+                case SetTitleFontAction: return SetAndReturn(out action, MasterAction.SetTitleFont);
+                case GetBodyFontAction: return SetAndReturn(out action, MasterAction.GetBodyFont);
+                case SetBodyFontAction: return SetAndReturn(out action, MasterAction.SetBodyFont);
+                case GetBackgroundColorAction: return SetAndReturn(out action, MasterAction.GetBackgroundColor);
+                case SetBackgroundColorAction: return SetAndReturn(out action, MasterAction.SetBackgroundColor);
+                case SetGradientBackgroundAction: return SetAndReturn(out action, MasterAction.SetGradientBackground);
+                case GetGradientBackgroundAction: return SetAndReturn(out action, MasterAction.GetGradientBackground);
+                case ListMastersAction: return SetAndReturn(out action, MasterAction.ListMasters);
+                case DeleteMasterAction: return SetAndReturn(out action, MasterAction.DeleteMaster);
                 default:
                     action = default;
                     return false;

@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using Spectre.Console.Cli;
 using Ralvetor.PowerPointMcp.Core.Cli;
-using Ralvetor.PowerPointMcp.Core.Results;
 using Ralvetor.PowerPointMcp.Core.Notes;
 using Ralvetor.PowerPointMcp.ComInterop.Session;
 using Ralvetor.PowerPointMcp.Core.Utilities;
@@ -188,6 +187,6 @@ public static partial class ServiceRegistry
         /// are deserialized in DispatchToCore.
         /// </summary>
         public sealed record SetNotesTextRequest(int SlideIndex, string Text);
-        public sealed record GetNotesTextRequest(int SlideIndex);
+        public sealed partial record GetNotesTextRequest(int SlideIndex);
     }
 }

@@ -9,53 +9,6 @@ public static partial class ServiceRegistry
     /// <summary>Generated CLI registry for Shape actions.</summary>
     public static partial class Shape
     {
-        /// <summary>Action command constants (generated from the ShapeAction enum).</summary>
-        public const string AddRectangleAction = "add-rectangle";
-        /// <summary>
-        /// Each value must equal the text after "shape." in its command, because RouteCliArgs
-        /// builds the command by concatenation.
-        /// </summary>
-        public const string AddTextBoxAction = "add-text-box";
-        public const string AddAutoShapeAction = "add-auto-shape";
-        public const string AddLineAction = "add-line";
-        public const string AddConnectorAction = "add-connector";
-        public const string GetCountAction = "get-count";
-        public const string DeleteAction = "delete";
-        public const string SetPositionAction = "set-position";
-        public const string SetSizeAction = "set-size";
-        public const string SetFillAction = "set-fill";
-        public const string GetFillAction = "get-fill";
-        public const string SetLineAction = "set-line";
-        public const string GetLineAction = "get-line";
-        public const string SetRotationAction = "set-rotation";
-        public const string GetRotationAction = "get-rotation";
-        public const string FlipAction = "flip";
-        public const string SetZOrderAction = "set-z-order";
-        public const string SetShadowAction = "set-shadow";
-        public const string GetShadowAction = "get-shadow";
-        public const string SetGlowAction = "set-glow";
-        public const string GetGlowAction = "get-glow";
-        public const string SetReflectionAction = "set-reflection";
-        public const string GetReflectionAction = "get-reflection";
-        public const string SetSoftEdgeAction = "set-soft-edge";
-        public const string GetSoftEdgeAction = "get-soft-edge";
-        public const string SetBevelAction = "set-bevel";
-        public const string GetBevelAction = "get-bevel";
-        public const string GroupAction = "group";
-        public const string UngroupAction = "ungroup";
-        public const string SetNameAction = "set-name";
-        public const string GetNameAction = "get-name";
-        public const string SetAltTextAction = "set-alt-text";
-        public const string GetAltTextAction = "get-alt-text";
-        public const string SetHyperlinkAction = "set-hyperlink";
-        public const string GetHyperlinkAction = "get-hyperlink";
-        public const string RemoveHyperlinkAction = "remove-hyperlink";
-
-        /// <summary>Command name constants.</summary>
-        public const string GetAltTextCommand = "shape.get-alt-text";
-        public const string SetHyperlinkCommand = "shape.set-hyperlink";
-        public const string GetHyperlinkCommand = "shape.get-hyperlink";
-        public const string RemoveHyperlinkCommand = "shape.remove-hyperlink";
 
         /// <summary>
         /// Sends only the slide and shape position; either may be null and is forwarded as-is for

@@ -13,20 +13,6 @@ public static partial class ServiceRegistry
     public static partial class Slide
     {
         /// <summary>
-        /// Request record for Slide.SetGradientBackground operation.
-        /// </summary>
-        public sealed record SetGradientBackgroundRequest(
-            int SlideIndex,
-            byte Red1,
-            byte Green1,
-            byte Blue1,
-            byte Red2,
-            byte Green2,
-            byte Blue2,
-            string GradientStyle,
-            int GradientVariant);
-
-        /// <summary>
         /// Request record for Slide.GetGradientBackground operation.
         /// </summary>
         public sealed record GetGradientBackgroundRequest(

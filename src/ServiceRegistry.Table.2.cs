@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text.Json;
 using Ralvetor.PowerPointMcp.Core.Cli;
-using Ralvetor.PowerPointMcp.Core.Commands;
-using Ralvetor.PowerPointMcp.Core.Commands.Interfaces;
 using Spectre.Console;
 using Spectre.Console.Cli;
 
@@ -25,20 +23,6 @@ public static partial class ServiceRegistry
     public static partial class Table
     {
         #region Request Records
-
-        /// <summary>Request for set-cell-border action.</summary>
-        public sealed record SetCellBorderRequest(
-            int SlideIndex,
-            int ShapeIndex,
-            int Row,
-            int Column,
-            string BorderType,
-            byte? Red = null,
-            byte? Green = null,
-            byte? Blue = null,
-            float? Weight = null,
-            string DashStyle = null,
-            bool? Visible = null);
 
         /// <summary>Request for get-cell-border action.</summary>
         public sealed record GetCellBorderRequest(

@@ -380,10 +380,5 @@ public static partial class ServiceRegistry
         /// Typed request for set-cell-text.
         /// </summary>
         public sealed record SetCellTextRequest(int SlideIndex, int ShapeIndex, int Row, int Column, string Text);
-
-        /// <summary>
-        /// Typed request for get-cell-text.
-        /// </summary>
-        public sealed partial record GetCellTextRequest(int SlideIndex, int ShapeIndex, int Row, int Column);
     }
 }

@@ -6,9 +6,6 @@
 using System;
 using System.ComponentModel;
 using Ralvetor.PowerPointMcp.Core.Cli;
-using Ralvetor.PowerPointMcp.Core.Commands;
-using Ralvetor.PowerPointMcp.Core.Helpers;
-using Ralvetor.PowerPointMcp.Core.Result;
 using Ralvetor.PowerPointMcp.Core.Utilities;
 using Spectre.Console.Cli;
 

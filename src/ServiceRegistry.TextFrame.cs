@@ -2,12 +2,7 @@
 #pragma warning disable CS1591
 using System.ComponentModel;
 using Ralvetor.PowerPointMcp.Core.Cli;
-using Ralvetor.PowerPointMcp.Core.Exceptions;
 using Ralvetor.PowerPointMcp.Core.Models;
-using Ralvetor.PowerPointMcp.Core.Models.Requests;
-using Ralvetor.PowerPointMcp.Core.Services;
-using Ralvetor.PowerPointMcp.Core.Services.TextFrame;
-using Ralvetor.PowerPointMcp.Core.State;
 using Spectre.Console.Cli;
 
 namespace Ralvetor.PowerPointMcp.Generated

@@ -96,24 +96,6 @@ namespace Ralvetor.PowerPointMcp.Generated
                 int SlideIndex,
                 int ShapeIndex
             );
-
-            /// <summary>
-            /// Request type for Shape.SetReflection operation.
-            /// </summary>
-            /// <param name="SlideIndex">Parameter: int slideIndex (required)</param>
-            /// <param name="ShapeIndex">Parameter: int shapeIndex (required)</param>
-            /// <param name="Visible">Parameter: bool visible (required)</param>
-            /// <param name="Transparency">Parameter: float transparency (optional, default: 0.5f)</param>
-            /// <param name="Size">Parameter: float size (optional, default: 50f)</param>
-            /// <param name="Blur">Parameter: float blur (optional, default: 3f)</param>
-            public sealed record SetReflectionRequest(
-                int SlideIndex,
-                int ShapeIndex,
-                bool Visible,
-                float Transparency = 0.5f,
-                float Size = 50f,
-                float Blur = 3f
-            );
         }
     }
 }

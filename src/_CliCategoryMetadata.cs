@@ -1,4 +1,3 @@
-using Ralvetor.PowerPointMcp.Core.Commands;
 using System.Collections.Generic;
 
 namespace Ralvetor.PowerPointMcp.Generated;
