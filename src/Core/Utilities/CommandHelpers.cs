@@ -1,0 +1,86 @@
+using Ralvetor.PowerPointMcp.ComInterop.Session;
+using Ralvetor.PowerPointMcp.Core.Models;
+
+namespace Ralvetor.PowerPointMcp.Core.Utilities;
+
+/// <summary>
+/// What the Core commands share: running a command into a result, finding slides and shapes by
+/// 1-based index, colours, and the object model's named constants.
+/// </summary>
+public static class CommandHelpers
+{
+    /// <summary>MsoTriState msoTrue.</summary>
+    public const int MsoTrue = -1;
+
+    /// <summary>MsoTriState msoFalse.</summary>
+    public const int MsoFalse = 0;
+
+    /// <summary>
+    /// Runs a command's body: its result succeeds; any exception becomes a failed result with the message.
+    /// </summary>
+    public static T Run<T>(Func<T> body) where T : OperationResult, new()
+    {
+        try
+        {
+            var result = body();
+            result.Success = true;
+            return result;
+        }
+        catch (Exception e)
+        {
+            return new T { Success = false, ErrorMessage = e.Message };
+        }
+    }
+
+    /// <summary>The slide at a 1-based index.</summary>
+    public static dynamic GetSlide(IPresentationBatch batch, int slideIndex)
+    {
+        dynamic slides = batch.Presentation.Slides;
+        int count = slides.Count;
+        if (slideIndex < 1 || slideIndex > count)
+            throw new ArgumentOutOfRangeException(nameof(slideIndex), $"Slide index {slideIndex} is out of range (the presentation has {count} slides).");
+        return slides[slideIndex];
+    }
+
+    /// <summary>The shape at a 1-based index on a slide.</summary>
+    public static dynamic GetShape(IPresentationBatch batch, int slideIndex, int shapeIndex)
+    {
+        dynamic shapes = GetSlide(batch, slideIndex).Shapes;
+        int count = shapes.Count;
+        if (shapeIndex < 1 || shapeIndex > count)
+            throw new ArgumentOutOfRangeException(nameof(shapeIndex), $"Shape index {shapeIndex} is out of range (slide {slideIndex} has {count} shapes).");
+        return shapes[shapeIndex];
+    }
+
+    /// <summary>The object model's RGB value of a colour.</summary>
+    public static int ToRgb(byte red, byte green, byte blue) => red + green * 256 + blue * 65536;
+
+    /// <summary>The colour of an RGB value.</summary>
+    public static (byte Red, byte Green, byte Blue) FromRgb(int rgb) =>
+        ((byte)(rgb & 0xFF), (byte)((rgb >> 8) & 0xFF), (byte)((rgb >> 16) & 0xFF));
+
+    /// <summary>MsoGradientStyle names, as the CLI and MCP options give them.</summary>
+    public static readonly IReadOnlyDictionary<string, int> GradientStyles = Names(
+        ("msoGradientHorizontal", 1), ("msoGradientVertical", 2), ("msoGradientDiagonalUp", 3),
+        ("msoGradientDiagonalDown", 4), ("msoGradientFromCorner", 5), ("msoGradientFromTitle", 6),
+        ("msoGradientFromCenter", 7));
+
+    /// <summary>MsoLineDashStyle names: Solid, Dash, Dot, DashDot and the rest.</summary>
+    public static readonly IReadOnlyDictionary<string, int> DashStyles = Names(
+        ("Solid", 1), ("SquareDot", 2), ("Dot", 3), ("RoundDot", 3), ("Dash", 4), ("DashDot", 5),
+        ("DashDotDot", 6), ("LongDash", 7), ("LongDashDot", 8));
+
+    /// <summary>Builds a case-insensitive table of named constants.</summary>
+    public static IReadOnlyDictionary<string, int> Names(params (string Name, int Value)[] entries) =>
+        entries.ToDictionary(e => e.Name, e => e.Value, StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>The constant of a name; an unknown name fails with the accepted names.</summary>
+    public static int Lookup(IReadOnlyDictionary<string, int> names, string? name, string what) =>
+        name != null && names.TryGetValue(name, out var value)
+            ? value
+            : throw new ArgumentException($"Unknown {what} '{name}'. Accepted: {string.Join(", ", names.Keys)}.");
+
+    /// <summary>The first name of a constant, or its number when it has none.</summary>
+    public static string NameOf(IReadOnlyDictionary<string, int> names, int value) =>
+        names.FirstOrDefault(e => e.Value == value).Key ?? value.ToString();
+}

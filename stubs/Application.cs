@@ -1,0 +1,51 @@
+// A stand-in for PowerPoint (no COM, no renderer): only the object-model members the Core calls.
+using System.Runtime.InteropServices;
+
+namespace PowerPointStub;
+
+/// <summary>
+/// The stand-in's application: the presentations it holds open.
+/// </summary>
+[ProgId("PowerPoint.Application")]
+public partial class Application
+{
+    /// <summary>The open presentations.</summary>
+    public Presentations Presentations { get; }
+
+    /// <summary>Creates the application with no presentation open.</summary>
+    public Application() => Presentations = new Presentations(this);
+}
+
+/// <summary>
+/// The application's open presentations.
+/// </summary>
+public class Presentations : ComCollection<Presentation>
+{
+    private readonly Application application;
+
+    internal Presentations(Application application) => this.application = application;
+
+    /// <summary>Creates a new presentation: one master with the usual layouts, no slides.</summary>
+    public Presentation Add(int WithWindow = -1)
+    {
+        var presentation = Presentation.CreateNew();
+        return Attach(presentation, "");
+    }
+
+    /// <summary>Opens a presentation that the stand-in saved.</summary>
+    public Presentation Open(string FileName, int ReadOnly = 0, int Untitled = 0, int WithWindow = -1)
+    {
+        var full = System.IO.Path.GetFullPath(FileName);
+        if (!File.Exists(full))
+            throw new FileNotFoundException($"PowerPoint could not open the file {full}.", full);
+        return Attach(PresentationFile.Load(full), full);
+    }
+
+    private Presentation Attach(Presentation presentation, string fullName)
+    {
+        presentation.Application = application;
+        presentation.FullName = fullName;
+        Items.Add(presentation);
+        return presentation;
+    }
+}

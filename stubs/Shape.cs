@@ -1,0 +1,82 @@
+// A stand-in for PowerPoint (no COM, no renderer): only the object-model members the Core calls.
+using System.Text.Json.Serialization;
+
+namespace PowerPointStub;
+
+/// <summary>
+/// The shapes of a slide, layout, master or group.
+/// </summary>
+public partial class Shapes : ComCollection<Shape>
+{
+    /// <summary>The last shape id given out.</summary>
+    public int LastId { get; set; }
+
+    /// <summary>The slide, layout, master or group shape that holds these shapes.</summary>
+    [JsonIgnore]
+    internal object? Parent { get; private set; }
+
+    /// <summary>Adds a shape at the top of the z-order, giving it an id and, if it has none, a name.</summary>
+    internal Shape Add(Shape shape, string namePrefix)
+    {
+        shape.Id = ++LastId;
+        if (string.IsNullOrEmpty(shape.Name))
+            shape.Name = $"{namePrefix} {shape.Id}";
+        Items.Add(shape);
+        shape.Owner = this;
+        return shape;
+    }
+
+    internal void Attach(object parent)
+    {
+        Parent = parent;
+        foreach (var shape in Items)
+            shape.Attach(this);
+    }
+}
+
+/// <summary>
+/// A shape. Each kind of content (text, table, chart, picture, SmartArt, group) is an optional part.
+/// </summary>
+public partial class Shape
+{
+    /// <summary>The shape's id, unique on its slide.</summary>
+    public int Id { get; set; }
+
+    /// <summary>The shape's name.</summary>
+    public string Name { get; set; } = "";
+
+    /// <summary>The shape's kind (MsoShapeType).</summary>
+    public int Type { get; set; }
+
+    /// <summary>The distance from the slide's left edge, in points.</summary>
+    public float Left { get; set; }
+
+    /// <summary>The distance from the slide's top edge, in points.</summary>
+    public float Top { get; set; }
+
+    /// <summary>The width, in points.</summary>
+    public float Width { get; set; }
+
+    /// <summary>The height, in points.</summary>
+    public float Height { get; set; }
+
+    /// <summary>The collection that holds the shape.</summary>
+    [JsonIgnore]
+    internal Shapes? Owner { get; set; }
+
+    /// <summary>The slide, layout, master or group shape that holds the shape.</summary>
+    [JsonIgnore]
+    public object? Parent => Owner?.Parent;
+
+    /// <summary>Removes the shape.</summary>
+    public void Delete() => Owner!.Items.Remove(this);
+
+    internal void Attach(Shapes owner)
+    {
+        Owner = owner;
+        AttachParts();
+    }
+
+    /// <summary>Points the shape's own parts at it again; the kinds of content that need it extend this.</summary>
+    partial void AttachParts();
+}
