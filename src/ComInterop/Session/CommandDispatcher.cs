@@ -11,6 +11,8 @@ namespace Ralvetor.PowerPointMcp.ComInterop.Session;
 public sealed class CommandDispatcher
 {
     private readonly Core.Slide.ISlideCommands slide = new Core.Slide.SlideCommands();
+    private readonly Core.SmartArt.ISmartArtCommands smartArt = new Core.SmartArt.SmartArtCommands();
+    private readonly Core.Animation.IAnimationCommands animation = new Core.Animation.AnimationCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -42,6 +44,10 @@ public sealed class CommandDispatcher
             {
                 ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var a)
                     ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.SmartArt.Category => ServiceRegistry.SmartArt.TryParseAction(action, out var sa)
+                    ? ServiceRegistry.SmartArt.DispatchToCore(smartArt, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Animation.Category => ServiceRegistry.Animation.TryParseAction(action, out var an)
+                    ? ServiceRegistry.Animation.DispatchToCore(animation, an, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
