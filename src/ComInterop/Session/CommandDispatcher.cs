@@ -12,6 +12,8 @@ public sealed class CommandDispatcher
 {
     private readonly Core.Slide.ISlideCommands slide = new Core.Slide.SlideCommands();
     private readonly Core.Table.ITableCommands table = new Core.Table.TableCommands();
+    private readonly Core.SmartArt.ISmartArtCommands smartArt = new Core.SmartArt.SmartArtCommands();
+    private readonly Core.Animation.IAnimationCommands animation = new Core.Animation.AnimationCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -45,6 +47,10 @@ public sealed class CommandDispatcher
                     ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Table.Category => ServiceRegistry.Table.TryParseAction(action, out var t)
                     ? ServiceRegistry.Table.DispatchToCore(table, t, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.SmartArt.Category => ServiceRegistry.SmartArt.TryParseAction(action, out var sa)
+                    ? ServiceRegistry.SmartArt.DispatchToCore(smartArt, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Animation.Category => ServiceRegistry.Animation.TryParseAction(action, out var an)
+                    ? ServiceRegistry.Animation.DispatchToCore(animation, an, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
