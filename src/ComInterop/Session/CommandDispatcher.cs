@@ -11,6 +11,9 @@ namespace Ralvetor.PowerPointMcp.ComInterop.Session;
 public sealed class CommandDispatcher
 {
     private readonly Core.Slide.ISlideCommands slide = new Core.Slide.SlideCommands();
+    private readonly Core.Notes.INotesCommands notes = new Core.Notes.NotesCommands();
+    private readonly Core.Layout.ILayoutCommands layout = new Core.Layout.LayoutCommands();
+    private readonly Core.Master.IMasterCommands master = new Core.Master.MasterCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -42,6 +45,12 @@ public sealed class CommandDispatcher
             {
                 ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var a)
                     ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Notes.Category => ServiceRegistry.Notes.TryParseAction(action, out var n)
+                    ? ServiceRegistry.Notes.DispatchToCore(notes, n, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Layout.Category => ServiceRegistry.Layout.TryParseAction(action, out var l)
+                    ? ServiceRegistry.Layout.DispatchToCore(layout, l, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Master.Category => ServiceRegistry.Master.TryParseAction(action, out var m)
+                    ? ServiceRegistry.Master.DispatchToCore(master, m, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }

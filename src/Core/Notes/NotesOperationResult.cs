@@ -7,4 +7,9 @@ namespace Ralvetor.PowerPointMcp.Core.Notes;
 /// </summary>
 public sealed class NotesOperationResult : OperationResult
 {
+    /// <summary>The 1-based index of the slide acted on.</summary>
+    public int? SlideIndex { get; set; }
+
+    /// <summary>The text of the slide's notes page.</summary>
+    public string? NotesText { get; set; }
 }
