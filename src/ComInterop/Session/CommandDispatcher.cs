@@ -14,6 +14,9 @@ public sealed class CommandDispatcher
     private readonly Core.Table.ITableCommands table = new Core.Table.TableCommands();
     private readonly Core.SmartArt.ISmartArtCommands smartArt = new Core.SmartArt.SmartArtCommands();
     private readonly Core.Animation.IAnimationCommands animation = new Core.Animation.AnimationCommands();
+    private readonly Core.Notes.INotesCommands notes = new Core.Notes.NotesCommands();
+    private readonly Core.Layout.ILayoutCommands layout = new Core.Layout.LayoutCommands();
+    private readonly Core.Master.IMasterCommands master = new Core.Master.MasterCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -51,6 +54,12 @@ public sealed class CommandDispatcher
                     ? ServiceRegistry.SmartArt.DispatchToCore(smartArt, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Animation.Category => ServiceRegistry.Animation.TryParseAction(action, out var an)
                     ? ServiceRegistry.Animation.DispatchToCore(animation, an, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Notes.Category => ServiceRegistry.Notes.TryParseAction(action, out var n)
+                    ? ServiceRegistry.Notes.DispatchToCore(notes, n, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Layout.Category => ServiceRegistry.Layout.TryParseAction(action, out var l)
+                    ? ServiceRegistry.Layout.DispatchToCore(layout, l, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Master.Category => ServiceRegistry.Master.TryParseAction(action, out var m)
+                    ? ServiceRegistry.Master.DispatchToCore(master, m, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
