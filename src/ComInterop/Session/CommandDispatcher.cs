@@ -11,6 +11,9 @@ namespace Ralvetor.PowerPointMcp.ComInterop.Session;
 public sealed class CommandDispatcher
 {
     private readonly Core.Slide.ISlideCommands slide = new Core.Slide.SlideCommands();
+    private readonly Core.Chart.IChartCommands chart = new Core.Chart.ChartCommands();
+    private readonly Core.Image.IImageCommands image = new Core.Image.ImageCommands();
+    private readonly Core.Export.IExportCommands export = new Core.Export.ExportCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -42,6 +45,12 @@ public sealed class CommandDispatcher
             {
                 ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var a)
                     ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Chart.Category => ServiceRegistry.Chart.TryParseAction(action, out var c)
+                    ? ServiceRegistry.Chart.DispatchToCore(chart, c, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Image.Category => ServiceRegistry.Image.TryParseAction(action, out var i)
+                    ? ServiceRegistry.Image.DispatchToCore(image, i, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Export.Category => ServiceRegistry.Export.TryParseAction(action, out var e)
+                    ? ServiceRegistry.Export.DispatchToCore(export, e, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
