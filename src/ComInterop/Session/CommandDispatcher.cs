@@ -17,6 +17,9 @@ public sealed class CommandDispatcher
     private readonly Core.Notes.INotesCommands notes = new Core.Notes.NotesCommands();
     private readonly Core.Layout.ILayoutCommands layout = new Core.Layout.LayoutCommands();
     private readonly Core.Master.IMasterCommands master = new Core.Master.MasterCommands();
+    private readonly Core.Chart.IChartCommands chart = new Core.Chart.ChartCommands();
+    private readonly Core.Image.IImageCommands image = new Core.Image.ImageCommands();
+    private readonly Core.Export.IExportCommands export = new Core.Export.ExportCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -60,6 +63,12 @@ public sealed class CommandDispatcher
                     ? ServiceRegistry.Layout.DispatchToCore(layout, l, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Master.Category => ServiceRegistry.Master.TryParseAction(action, out var m)
                     ? ServiceRegistry.Master.DispatchToCore(master, m, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Chart.Category => ServiceRegistry.Chart.TryParseAction(action, out var c)
+                    ? ServiceRegistry.Chart.DispatchToCore(chart, c, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Image.Category => ServiceRegistry.Image.TryParseAction(action, out var i)
+                    ? ServiceRegistry.Image.DispatchToCore(image, i, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Export.Category => ServiceRegistry.Export.TryParseAction(action, out var e)
+                    ? ServiceRegistry.Export.DispatchToCore(export, e, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
