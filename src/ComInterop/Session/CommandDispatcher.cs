@@ -11,6 +11,7 @@ namespace Ralvetor.PowerPointMcp.ComInterop.Session;
 public sealed class CommandDispatcher
 {
     private readonly Core.Slide.ISlideCommands slide = new Core.Slide.SlideCommands();
+    private readonly Core.Shape.IShapeCommands shape = new Core.Shape.ShapeCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -42,6 +43,8 @@ public sealed class CommandDispatcher
             {
                 ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var a)
                     ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Shape.Category => ServiceRegistry.Shape.TryParseAction(action, out var sa)
+                    ? ServiceRegistry.Shape.DispatchToCore(shape, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
