@@ -20,6 +20,7 @@ public sealed class CommandDispatcher
     private readonly Core.Chart.IChartCommands chart = new Core.Chart.ChartCommands();
     private readonly Core.Image.IImageCommands image = new Core.Image.ImageCommands();
     private readonly Core.Export.IExportCommands export = new Core.Export.ExportCommands();
+    private readonly Core.Shape.IShapeCommands shape = new Core.Shape.ShapeCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -69,6 +70,8 @@ public sealed class CommandDispatcher
                     ? ServiceRegistry.Image.DispatchToCore(image, i, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Export.Category => ServiceRegistry.Export.TryParseAction(action, out var e)
                     ? ServiceRegistry.Export.DispatchToCore(export, e, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Shape.Category => ServiceRegistry.Shape.TryParseAction(action, out var sa)
+                    ? ServiceRegistry.Shape.DispatchToCore(shape, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
