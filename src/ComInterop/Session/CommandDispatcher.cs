@@ -11,6 +11,7 @@ namespace Ralvetor.PowerPointMcp.ComInterop.Session;
 public sealed class CommandDispatcher
 {
     private readonly Core.Slide.ISlideCommands slide = new Core.Slide.SlideCommands();
+    private readonly Core.TextFrame.ITextFrameCommands textFrame = new Core.TextFrame.TextFrameCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -42,6 +43,8 @@ public sealed class CommandDispatcher
             {
                 ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var a)
                     ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.TextFrame.Category => ServiceRegistry.TextFrame.TryParseAction(action, out var a)
+                    ? ServiceRegistry.TextFrame.DispatchToCore(textFrame, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
