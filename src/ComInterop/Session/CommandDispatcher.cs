@@ -21,6 +21,7 @@ public sealed class CommandDispatcher
     private readonly Core.Image.IImageCommands image = new Core.Image.ImageCommands();
     private readonly Core.Export.IExportCommands export = new Core.Export.ExportCommands();
     private readonly Core.Shape.IShapeCommands shape = new Core.Shape.ShapeCommands();
+    private readonly Core.TextFrame.ITextFrameCommands textFrame = new Core.TextFrame.TextFrameCommands();
 
     /// <summary>Creates a dispatcher over a session manager.</summary>
     public CommandDispatcher(SessionManager sessions) => Sessions = sessions;
@@ -72,6 +73,8 @@ public sealed class CommandDispatcher
                     ? ServiceRegistry.Export.DispatchToCore(export, e, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Shape.Category => ServiceRegistry.Shape.TryParseAction(action, out var sa)
                     ? ServiceRegistry.Shape.DispatchToCore(shape, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.TextFrame.Category => ServiceRegistry.TextFrame.TryParseAction(action, out var a)
+                    ? ServiceRegistry.TextFrame.DispatchToCore(textFrame, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
