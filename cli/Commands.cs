@@ -15,7 +15,7 @@ internal sealed class CategoryCommand<TSettings> : Command<TSettings> where TSet
     public override int Execute(CommandContext context, TSettings settings, CancellationToken cancellationToken)
     {
         dynamic named = settings; // every CliSettings has Action and SessionId
-        string action = named.Action;
+        string action = named.Action, sessionId = named.SessionId;
         var valid = _CliCategoryMetadata.ValidActionsByCommand[context.Name];
         if (!valid.Contains(action))
             return Output.Fail($"Unknown {context.Name} action '{action}'. Valid actions: {string.Join(", ", valid)}");
@@ -28,7 +28,7 @@ internal sealed class CategoryCommand<TSettings> : Command<TSettings> where TSet
         {
             return Output.Fail(e.Message);
         }
-        return Output.Answer(Service.Send(route.Command, named.SessionId, route.Request), (settings as IHasOutputPath)?.OutputPath);
+        return Output.Answer(Service.Send(route.Command, sessionId, route.Request), (settings as IHasOutputPath)?.OutputPath);
     }
 }
 
