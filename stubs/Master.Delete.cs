@@ -11,7 +11,7 @@ public partial class Design
         var presentation = SlideMaster.Parent!;
         if (presentation.Designs.Count == 1)
             throw new InvalidOperationException("A presentation must keep at least one slide master.");
-        var user = presentation.Slides.Items.FirstOrDefault(s => s.CustomLayout?.Design == SlideMaster);
+        var user = presentation.Slides.Items.FirstOrDefault(s => s.CustomLayout?.Master == SlideMaster);
         if (user != null)
             throw new InvalidOperationException($"The slide master '{SlideMaster.Name}' is used by slide {user.SlideIndex} and can't be deleted.");
         presentation.Designs.Items.Remove(this);
@@ -23,7 +23,7 @@ public partial class CustomLayout
     /// <summary>Removes the layout from its master; a layout that slides use can't be removed.</summary>
     public void Delete()
     {
-        var master = Design!;
+        var master = Master!;
         var user = master.Parent?.Slides.Items.FirstOrDefault(s => s.CustomLayout == this);
         if (user != null)
             throw new InvalidOperationException($"The layout '{Name}' is used by slide {user.SlideIndex} and can't be deleted.");
@@ -35,5 +35,5 @@ public partial class Slide
 {
     /// <summary>The design whose master holds the slide's layout.</summary>
     [JsonIgnore]
-    public Design? Design => Parent?.Designs.Items.FirstOrDefault(d => CustomLayout != null && d.SlideMaster == CustomLayout.Design);
+    public Design? Design => CustomLayout?.Design;
 }

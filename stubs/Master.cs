@@ -91,11 +91,15 @@ public partial class CustomLayout
 
     /// <summary>The master the layout belongs to.</summary>
     [JsonIgnore]
-    public Master? Design { get; private set; }
+    internal Master? Master { get; private set; }
+
+    /// <summary>The design whose master holds the layout.</summary>
+    [JsonIgnore]
+    public Design? Design => Master?.Parent?.Designs.Items.FirstOrDefault(d => d.SlideMaster == Master);
 
     internal void Reattach(Master master)
     {
-        Design = master;
+        Master = master;
         Shapes.Attach(this);
     }
 }

@@ -70,10 +70,10 @@ public class TableTests : IDisposable
     }
 
     [Fact]
-    public void MissingTableAndOutOfRangeRowOrColumnFailWithAMessage()
+    public void ShapeThatIsNotATableAndOutOfRangeRowOrColumnFailWithAMessage()
     {
-        // No command of this category makes a shape that is not a table; a table-less index fails instead.
-        Assert.Contains("out of range", ppt.Fails("table.get-cell-text", new { slideIndex = 1, shapeIndex = 2, row = 1, column = 1 }));
+        ppt.Ok("shape.add-text-box", new { slideIndex = 1, left = 0, top = 0, width = 50, height = 20, text = "x" });
+        Assert.Contains("is not a table", ppt.Fails("table.get-cell-text", new { slideIndex = 1, shapeIndex = 2, row = 1, column = 1 }));
         Assert.Contains("Row 3 is out of range", ppt.Fails("table.get-cell-text", new { slideIndex = 1, shapeIndex = 1, row = 3, column = 1 }));
         Assert.Contains("Column 0 is out of range", ppt.Fails("table.delete-column", new { slideIndex = 1, shapeIndex = 1, column = 0 }));
         Assert.Contains("Row 5 is out of range", ppt.Fails("table.insert-row", new { slideIndex = 1, shapeIndex = 1, beforeRow = 5 }));
