@@ -28,14 +28,6 @@ public partial class Presentation
     [JsonIgnore]
     public string FullName { get; internal set; } = "";
 
-    /// <summary>The file name.</summary>
-    [JsonIgnore]
-    public string Name => FullName.Length == 0 ? "Presentation1" : System.IO.Path.GetFileName(FullName);
-
-    /// <summary>The folder of the file.</summary>
-    [JsonIgnore]
-    public string Path => FullName.Length == 0 ? "" : System.IO.Path.GetDirectoryName(FullName) ?? "";
-
     /// <summary>The first design's slide master.</summary>
     [JsonIgnore]
     public Master SlideMaster => Designs[1].SlideMaster;

@@ -36,13 +36,6 @@ public class SectionProperties
     /// <summary>A section's name.</summary>
     public string Name(int sectionIndex) => Get(sectionIndex).Name;
 
-    /// <summary>The number of slides in a section.</summary>
-    public int SlidesCount(int sectionIndex)
-    {
-        var id = Get(sectionIndex).Id;
-        return Owner!.Slides.Items.Count(s => s.SectionId == id);
-    }
-
     /// <summary>Inserts an empty section at a 1-based index; the first section takes every slide.</summary>
     public int AddSection(int sectionIndex, string sectionName)
     {

@@ -64,10 +64,6 @@ public partial class Shape
     [JsonIgnore]
     internal Shapes? Owner { get; set; }
 
-    /// <summary>The slide, layout, master or group shape that holds the shape.</summary>
-    [JsonIgnore]
-    public object? Parent => Owner?.Parent;
-
     /// <summary>Removes the shape.</summary>
     public void Delete() => Owner!.Items.Remove(this);
 

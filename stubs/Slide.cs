@@ -115,7 +115,4 @@ public class SlideRange : ComCollection<Slide>
 
     /// <summary>The first slide's 1-based position.</summary>
     public int SlideIndex => this[1].SlideIndex;
-
-    /// <summary>The first slide's id.</summary>
-    public int SlideID => this[1].SlideID;
 }

@@ -10,10 +10,6 @@ public partial class TextFrame
 {
     /// <summary>The frame's text.</summary>
     public TextRange TextRange { get; set; } = new();
-
-    /// <summary>Whether the frame holds any text (MsoTriState).</summary>
-    [JsonIgnore]
-    public int HasText => TextRange.Text.Length > 0 ? -1 : 0;
 }
 
 /// <summary>

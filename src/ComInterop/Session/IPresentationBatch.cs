@@ -5,12 +5,6 @@ namespace Ralvetor.PowerPointMcp.ComInterop.Session;
 /// </summary>
 public interface IPresentationBatch
 {
-    /// <summary>The session's id.</summary>
-    string SessionId { get; }
-
-    /// <summary>The path the presentation was created at or opened from.</summary>
-    string FilePath { get; }
-
     /// <summary>The open presentation, late-bound to PowerPoint's object model.</summary>
     dynamic Presentation { get; }
 
