@@ -85,9 +85,9 @@ public class ChartImageExportTests : IDisposable
         File.WriteAllBytes(file, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="));
         Assert.Equal(1, ppt.Ok("image.add-picture", new { slideIndex = 1, imagePath = file, left = 10, top = 20, width = 100, height = 50 }).GetProperty("shapeIndex").GetInt32());
         var target = new { slideIndex = 1, shapeIndex = 1 };
-        ppt.Ok("image.set-brightness-contrast", new { slideIndex = 1, shapeIndex = 1, brightness = 0.7, contrast = 0.25 });
+        ppt.Ok("image.set-brightness-contrast", new { slideIndex = 1, shapeIndex = 1, brightness = -0.5, contrast = 0.25 });
         var light = ppt.Ok("image.get-brightness-contrast", target);
-        Assert.Equal((0.7f, 0.25f), (light.GetProperty("brightness").GetSingle(), light.GetProperty("contrast").GetSingle()));
+        Assert.Equal((-0.5f, 0.25f), (light.GetProperty("brightness").GetSingle(), light.GetProperty("contrast").GetSingle()));
         ppt.Ok("image.set-recolor", new { slideIndex = 1, shapeIndex = 1, colorType = "grayscale" });
         Assert.Equal("Grayscale", ppt.Ok("image.get-recolor", target).GetProperty("colorType").GetString());
         ppt.Ok("image.set-crop", new { slideIndex = 1, shapeIndex = 1, cropLeft = 1, cropTop = 2, cropRight = 3, cropBottom = 4 });

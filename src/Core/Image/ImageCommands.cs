@@ -24,11 +24,12 @@ public sealed class ImageCommands : IImageCommands
     });
 
     /// <inheritdoc />
+    /// <remarks>The actions take -1 to 1 (0 leaves the picture as it is); PictureFormat holds 0 to 1 (0.5).</remarks>
     public ImageOperationResult SetBrightnessContrast(IPresentationBatch batch, int slideIndex, int shapeIndex, float brightness, float contrast) => Run(() =>
     {
         dynamic picture = GetPictureFormat(batch, slideIndex, shapeIndex);
-        picture.Brightness = brightness;
-        picture.Contrast = contrast;
+        picture.Brightness = (brightness + 1) / 2;
+        picture.Contrast = (contrast + 1) / 2;
         return new ImageOperationResult { SlideIndex = slideIndex, ShapeIndex = shapeIndex, Brightness = brightness, Contrast = contrast };
     });
 
@@ -36,7 +37,7 @@ public sealed class ImageCommands : IImageCommands
     public ImageOperationResult GetBrightnessContrast(IPresentationBatch batch, int slideIndex, int shapeIndex) => Run(() =>
     {
         dynamic picture = GetPictureFormat(batch, slideIndex, shapeIndex);
-        return new ImageOperationResult { SlideIndex = slideIndex, ShapeIndex = shapeIndex, Brightness = picture.Brightness, Contrast = picture.Contrast };
+        return new ImageOperationResult { SlideIndex = slideIndex, ShapeIndex = shapeIndex, Brightness = (float)picture.Brightness * 2 - 1, Contrast = (float)picture.Contrast * 2 - 1 };
     });
 
     /// <inheritdoc />
