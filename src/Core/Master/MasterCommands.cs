@@ -14,9 +14,6 @@ public sealed class MasterCommands : IMasterCommands
     /// <summary>PpTextStyleType ppBodyStyle.</summary>
     private const int BodyStyle = 3;
 
-    /// <summary>MsoFillType msoFillGradient.</summary>
-    private const int FillGradient = 3;
-
     /// <inheritdoc />
     public MasterOperationResult GetTitleFont(IPresentationBatch batch) => Run(() => ReadFont(batch, TitleStyle));
 
@@ -51,26 +48,17 @@ public sealed class MasterCommands : IMasterCommands
     public MasterOperationResult SetGradientBackground(IPresentationBatch batch, byte red1, byte green1, byte blue1, byte red2, byte green2, byte blue2, string gradientStyle, int gradientVariant) => Run(() =>
     {
         int style = Lookup(GradientStyles, gradientStyle, "gradient style");
-        dynamic fill = batch.Presentation.SlideMaster.Background.Fill;
-        fill.ForeColor.RGB = ToRgb(red1, green1, blue1);
-        fill.BackColor.RGB = ToRgb(red2, green2, blue2);
-        fill.TwoColorGradient(style, gradientVariant);
-        return new MasterOperationResult { GradientStyle = NameOf(GradientStyles, style), GradientVariant = gradientVariant };
+        var result = new MasterOperationResult();
+        SetGradient(result, batch.Presentation.SlideMaster.Background.Fill, red1, green1, blue1, red2, green2, blue2, style, gradientVariant);
+        return result;
     });
 
     /// <inheritdoc />
     public MasterOperationResult GetGradientBackground(IPresentationBatch batch) => Run(() =>
     {
-        dynamic fill = batch.Presentation.SlideMaster.Background.Fill;
-        if ((int)fill.Type != FillGradient)
-            throw new InvalidOperationException("The slide master's background is not a gradient.");
-        var (red1, green1, blue1) = FromRgb((int)fill.ForeColor.RGB);
-        var (red2, green2, blue2) = FromRgb((int)fill.BackColor.RGB);
-        return new MasterOperationResult
-        {
-            Red = red1, Green = green1, Blue = blue1, Red2 = red2, Green2 = green2, Blue2 = blue2,
-            GradientStyle = NameOf(GradientStyles, (int)fill.GradientStyle), GradientVariant = fill.GradientVariant,
-        };
+        var result = new MasterOperationResult();
+        ReadGradient(result, batch.Presentation.SlideMaster.Background.Fill, "The slide master's background");
+        return result;
     });
 
     /// <inheritdoc />

@@ -79,26 +79,17 @@ public sealed class SlideCommands : ISlideCommands
         int style = Lookup(GradientStyles, gradientStyle, "gradient style");
         dynamic slide = GetSlide(batch, slideIndex);
         slide.FollowMasterBackground = MsoFalse;
-        dynamic fill = slide.Background.Fill;
-        fill.ForeColor.RGB = ToRgb(red1, green1, blue1);
-        fill.BackColor.RGB = ToRgb(red2, green2, blue2);
-        fill.TwoColorGradient(style, gradientVariant);
-        return new SlideOperationResult { SlideIndex = slideIndex, GradientStyle = NameOf(GradientStyles, style), GradientVariant = gradientVariant };
+        var result = new SlideOperationResult { SlideIndex = slideIndex };
+        SetGradient(result, slide.Background.Fill, red1, green1, blue1, red2, green2, blue2, style, gradientVariant);
+        return result;
     });
 
     /// <inheritdoc />
     public SlideOperationResult GetGradientBackground(IPresentationBatch batch, int slideIndex) => Run(() =>
     {
-        dynamic fill = GetSlide(batch, slideIndex).Background.Fill;
-        if ((int)fill.Type != 3)
-            throw new InvalidOperationException($"Slide {slideIndex}'s background is not a gradient.");
-        var (red1, green1, blue1) = FromRgb((int)fill.ForeColor.RGB);
-        var (red2, green2, blue2) = FromRgb((int)fill.BackColor.RGB);
-        return new SlideOperationResult
-        {
-            SlideIndex = slideIndex, Red = red1, Green = green1, Blue = blue1, Red2 = red2, Green2 = green2, Blue2 = blue2,
-            GradientStyle = NameOf(GradientStyles, (int)fill.GradientStyle), GradientVariant = fill.GradientVariant,
-        };
+        var result = new SlideOperationResult { SlideIndex = slideIndex };
+        ReadGradient(result, GetSlide(batch, slideIndex).Background.Fill, $"Slide {slideIndex}'s background");
+        return result;
     });
 
     /// <inheritdoc />

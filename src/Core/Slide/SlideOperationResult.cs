@@ -5,37 +5,13 @@ namespace Ralvetor.PowerPointMcp.Core.Slide;
 /// <summary>
 /// The result of a slide command, with the values its getters read.
 /// </summary>
-public sealed class SlideOperationResult : OperationResult
+public sealed class SlideOperationResult : BackgroundResult
 {
     /// <summary>The 1-based index of the slide acted on or created.</summary>
     public int? SlideIndex { get; set; }
 
     /// <summary>The number of slides.</summary>
     public int? SlideCount { get; set; }
-
-    /// <summary>A solid background's colour, or a gradient's first colour.</summary>
-    public byte? Red { get; set; }
-
-    /// <summary>See <see cref="Red"/>.</summary>
-    public byte? Green { get; set; }
-
-    /// <summary>See <see cref="Red"/>.</summary>
-    public byte? Blue { get; set; }
-
-    /// <summary>A gradient's second colour.</summary>
-    public byte? Red2 { get; set; }
-
-    /// <summary>See <see cref="Red2"/>.</summary>
-    public byte? Green2 { get; set; }
-
-    /// <summary>See <see cref="Red2"/>.</summary>
-    public byte? Blue2 { get; set; }
-
-    /// <summary>A gradient's style name.</summary>
-    public string? GradientStyle { get; set; }
-
-    /// <summary>A gradient's variant.</summary>
-    public int? GradientVariant { get; set; }
 
     /// <summary>The 1-based index of the section acted on.</summary>
     public int? SectionIndex { get; set; }

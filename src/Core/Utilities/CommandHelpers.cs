@@ -59,6 +59,30 @@ public static class CommandHelpers
     public static (byte Red, byte Green, byte Blue) FromRgb(int rgb) =>
         ((byte)(rgb & 0xFF), (byte)((rgb >> 8) & 0xFF), (byte)((rgb >> 16) & 0xFF));
 
+    /// <summary>MsoFillType msoFillGradient.</summary>
+    public const int MsoFillGradient = 3;
+
+    /// <summary>Gives a fill two colours and a gradient of a style already looked up, and names them in the result.</summary>
+    public static void SetGradient(BackgroundResult result, dynamic fill, byte red1, byte green1, byte blue1, byte red2, byte green2, byte blue2, int style, int gradientVariant)
+    {
+        fill.ForeColor.RGB = ToRgb(red1, green1, blue1);
+        fill.BackColor.RGB = ToRgb(red2, green2, blue2);
+        fill.TwoColorGradient(style, gradientVariant);
+        result.GradientStyle = NameOf(GradientStyles, style);
+        result.GradientVariant = gradientVariant;
+    }
+
+    /// <summary>Reads a gradient fill into a result; a fill that is not a gradient fails, naming its owner.</summary>
+    public static void ReadGradient(BackgroundResult result, dynamic fill, string owner)
+    {
+        if ((int)fill.Type != MsoFillGradient)
+            throw new InvalidOperationException($"{owner} is not a gradient.");
+        (result.Red, result.Green, result.Blue) = FromRgb((int)fill.ForeColor.RGB);
+        (result.Red2, result.Green2, result.Blue2) = FromRgb((int)fill.BackColor.RGB);
+        result.GradientStyle = NameOf(GradientStyles, (int)fill.GradientStyle);
+        result.GradientVariant = (int)fill.GradientVariant;
+    }
+
     /// <summary>MsoGradientStyle names, as the CLI and MCP options give them.</summary>
     public static readonly IReadOnlyDictionary<string, int> GradientStyles = Names(
         ("msoGradientHorizontal", 1), ("msoGradientVertical", 2), ("msoGradientDiagonalUp", 3),
