@@ -9,8 +9,14 @@ public partial class Font
     /// <summary>The typeface's name.</summary>
     public string Name { get; set; } = "Calibri";
 
-    /// <summary>The size, in points.</summary>
-    public float Size { get; set; } = 18;
+    private float size = 18;
+
+    /// <summary>The size, in points: 1 to 4000.</summary>
+    public float Size
+    {
+        get => size;
+        set => size = value is >= 1 and <= 4000 ? value : throw new ArgumentOutOfRangeException(nameof(Size), $"The font size {value} is out of range (1 to 4000).");
+    }
 
     /// <summary>Whether the text is bold (MsoTriState).</summary>
     public int Bold { get; set; }

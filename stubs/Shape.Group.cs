@@ -70,4 +70,22 @@ public partial class Shape
     }
 
     partial void AttachParts() => GroupItems?.Attach(this);
+
+    /// <summary>
+    /// Moves and scales a group's members from its geometry to a new one; not while a saved file is
+    /// read, when the group has no owner yet.
+    /// </summary>
+    private void Fit(float newLeft, float newTop, float newWidth, float newHeight)
+    {
+        if (GroupItems == null || Owner == null)
+            return;
+        float scaleX = width == 0 ? 1 : newWidth / width, scaleY = height == 0 ? 1 : newHeight / height;
+        foreach (var member in GroupItems.Items)
+        {
+            member.Left = newLeft + (member.Left - left) * scaleX;
+            member.Top = newTop + (member.Top - top) * scaleY;
+            member.Width *= scaleX;
+            member.Height *= scaleY;
+        }
+    }
 }

@@ -48,24 +48,30 @@ public partial class Shape
     /// <summary>The shape's kind (MsoShapeType).</summary>
     public int Type { get; set; }
 
+    private float left, top, width, height;
+
     /// <summary>The distance from the slide's left edge, in points.</summary>
-    public float Left { get; set; }
+    public float Left { get => left; set { Fit(value, top, width, height); left = value; } }
 
     /// <summary>The distance from the slide's top edge, in points.</summary>
-    public float Top { get; set; }
+    public float Top { get => top; set { Fit(left, value, width, height); top = value; } }
 
     /// <summary>The width, in points.</summary>
-    public float Width { get; set; }
+    public float Width { get => width; set { Fit(left, top, value, height); width = value; } }
 
     /// <summary>The height, in points.</summary>
-    public float Height { get; set; }
+    public float Height { get => height; set { Fit(left, top, width, value); height = value; } }
 
     /// <summary>The collection that holds the shape.</summary>
     [JsonIgnore]
     internal Shapes? Owner { get; set; }
 
-    /// <summary>Removes the shape.</summary>
-    public void Delete() => Owner!.Items.Remove(this);
+    /// <summary>Removes the shape, and the slide's animation effects on it.</summary>
+    public void Delete()
+    {
+        Owner!.Items.Remove(this);
+        (Owner.Parent as Slide)?.TimeLine.MainSequence.Items.RemoveAll(effect => effect.Shape == this);
+    }
 
     internal void Attach(Shapes owner)
     {

@@ -67,6 +67,17 @@ public class SlideTests : IDisposable
     }
 
     [Fact]
+    public void RefusedGradientVariantLeavesTheSlideAndMasterBackgroundsAsTheyWere()
+    {
+        ppt.Ok("slide.add-blank");
+        ppt.Ok("master.set-background-color", new { red = 9, green = 8, blue = 7 });
+        ppt.Fails("slide.set-gradient-background", new { slideIndex = 1, red1 = 255, gradientStyle = "msoGradientVertical", gradientVariant = 5 });
+        ppt.Fails("master.set-gradient-background", new { red1 = 255, gradientStyle = "msoGradientVertical", gradientVariant = 0 });
+        Assert.Equal(9, ppt.Ok("slide.get-background-color", new { slideIndex = 1 }).GetProperty("red").GetInt32());
+        Assert.Equal(9, ppt.Ok("master.get-background-color").GetProperty("red").GetInt32());
+    }
+
+    [Fact]
     public void SectionsAreAddedRenamedCountedNamedAndDeletedWithAndWithoutSlides()
     {
         for (var i = 0; i < 3; i++)

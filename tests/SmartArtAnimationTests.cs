@@ -46,7 +46,7 @@ public class SmartArtAnimationTests : IDisposable
     [Fact]
     public void EffectsAreAddedCountedAndDeleted()
     {
-        ppt.Ok("animation.add-effect", new { slideIndex = 1, shapeIndex = 1, effectName = "fade" });
+        Assert.Equal("spin", ppt.Ok("animation.add-effect", new { slideIndex = 1, shapeIndex = 1, effectName = "spin" }).GetProperty("effectName").GetString());
         var exit = ppt.Ok("animation.add-effect", new { slideIndex = 1, shapeIndex = 1, effectName = "fly-in", isExit = true, trigger = "after-previous" });
         Assert.Equal((2, true, "after-previous"), (exit.GetProperty("effectIndex").GetInt32(), exit.GetProperty("isExit").GetBoolean(), exit.GetProperty("trigger").GetString()));
         Assert.Equal(2, ppt.Ok("animation.get-effect-count", new { slideIndex = 1 }).GetProperty("effectCount").GetInt32());

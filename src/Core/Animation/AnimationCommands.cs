@@ -9,10 +9,11 @@ namespace Ralvetor.PowerPointMcp.Core.Animation;
 /// </summary>
 public sealed class AnimationCommands : IAnimationCommands
 {
-    /// <summary>MsoAnimEffect values of the effects by name.</summary>
+    /// <summary>MsoAnimEffect values of the entrance and exit effects, then the emphasis effects, by name.</summary>
     private static readonly IReadOnlyDictionary<string, int> Effects = Names(
         ("appear", 1), ("fly-in", 2), ("blinds", 3), ("box", 4), ("checkerboard", 5), ("circle", 6),
-        ("diamond", 8), ("dissolve", 9), ("fade", 10), ("split", 16), ("wheel", 21), ("wipe", 22), ("zoom", 23));
+        ("diamond", 8), ("dissolve", 9), ("fade", 10), ("split", 16), ("wheel", 21), ("wipe", 22), ("zoom", 23),
+        ("grow-shrink", 59), ("spin", 61), ("transparency", 62), ("teeter", 80));
 
     /// <summary>MsoAnimTriggerType values of the triggers by name.</summary>
     private static readonly IReadOnlyDictionary<string, int> Triggers = Names(

@@ -78,9 +78,18 @@ public sealed class SlideCommands : ISlideCommands
     {
         int style = Lookup(GradientStyles, gradientStyle, "gradient style");
         dynamic slide = GetSlide(batch, slideIndex);
+        int followed = slide.FollowMasterBackground;
         slide.FollowMasterBackground = MsoFalse;
         var result = new SlideOperationResult { SlideIndex = slideIndex };
-        SetGradient(result, slide.Background.Fill, red1, green1, blue1, red2, green2, blue2, style, gradientVariant);
+        try
+        {
+            SetGradient(result, slide.Background.Fill, red1, green1, blue1, red2, green2, blue2, style, gradientVariant);
+        }
+        catch
+        {
+            slide.FollowMasterBackground = followed; // a refused gradient changes nothing
+            throw;
+        }
         return result;
     });
 

@@ -62,12 +62,15 @@ public static class CommandHelpers
     /// <summary>MsoFillType msoFillGradient.</summary>
     public const int MsoFillGradient = 3;
 
-    /// <summary>Gives a fill two colours and a gradient of a style already looked up, and names them in the result.</summary>
+    /// <summary>
+    /// Gives a fill a gradient of a style already looked up, then its two colours, and names them in the
+    /// result; a refused gradient leaves the fill as it was.
+    /// </summary>
     public static void SetGradient(BackgroundResult result, dynamic fill, byte red1, byte green1, byte blue1, byte red2, byte green2, byte blue2, int style, int gradientVariant)
     {
+        fill.TwoColorGradient(style, gradientVariant);
         fill.ForeColor.RGB = ToRgb(red1, green1, blue1);
         fill.BackColor.RGB = ToRgb(red2, green2, blue2);
-        fill.TwoColorGradient(style, gradientVariant);
         result.GradientStyle = NameOf(GradientStyles, style);
         result.GradientVariant = gradientVariant;
     }
