@@ -64,8 +64,7 @@ internal sealed class OpenCommand : Command<PathSettings>
 {
     public override int Execute(CommandContext context, PathSettings settings, CancellationToken cancellationToken)
     {
-        // The service resolves paths against its own folder, so send a full one.
-        var answer = Service.Send("session." + context.Name, null, new { path = Path.GetFullPath(settings.Path) });
+        var answer = Service.Send("session." + context.Name, null, new { path = settings.Path });
         using var doc = JsonDocument.Parse(answer);
         if (!doc.RootElement.GetProperty("success").GetBoolean())
             return Output.Fail(doc.RootElement.GetProperty("errorMessage").GetString()!);

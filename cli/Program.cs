@@ -38,7 +38,8 @@ app.Configure(config =>
     config.AddCommand<SkillCommand>("skill").WithDescription("Print the commands, actions and parameters as JSON.");
     config.AddCommand<ServiceCommand>("service").IsHidden();
 });
-return app.Run(args);
+// Spectre's own errors, such as a value it cannot convert, exit 1 as every other failure does.
+return app.Run(args) == 0 ? 0 : 1;
 
 static void Add<TSettings>(IConfigurator config, string name, Func<string, TSettings, (string, object?)> route)
     where TSettings : CommandSettings =>

@@ -13,8 +13,8 @@ namespace Ralvetor.PowerPointMcp.Cli;
 /// </summary>
 internal static class Service
 {
-    /// <summary>One request: the command, the session id and the command's arguments.</summary>
-    private sealed record Request(string Command, string? SessionId, JsonElement Args);
+    /// <summary>One request: the command, the session id, the command's arguments and the caller's folder.</summary>
+    private sealed record Request(string Command, string? SessionId, JsonElement Args, string WorkingDirectory);
 
     /// <summary>The pipe, one per user.</summary>
     private static string PipeName => "pptcli-" + Environment.UserName;
@@ -27,7 +27,7 @@ internal static class Service
         var args = JsonSerializer.SerializeToElement(request ?? new { }, ServiceRegistry.DispatchJsonOptions);
         using var pipe = Connect();
         using var writer = new StreamWriter(pipe, leaveOpen: true);
-        writer.WriteLine(JsonSerializer.Serialize(new Request(command, sessionId, args), JsonSerializerOptions.Web));
+        writer.WriteLine(JsonSerializer.Serialize(new Request(command, sessionId, args, Environment.CurrentDirectory), JsonSerializerOptions.Web));
         writer.Flush();
         return new StreamReader(pipe).ReadToEnd().Trim();
     }
@@ -69,7 +69,10 @@ internal static class Service
         using var _ = Process.Start(start);
     }
 
-    /// <summary>Answers requests, one connection at a time, until no session is left open.</summary>
+    /// <summary>
+    /// Answers requests, one connection at a time, until no session is left open; relative paths in a
+    /// request are the caller's, so each runs in the caller's folder.
+    /// </summary>
     public static int Run()
     {
         var dispatcher = new CommandDispatcher(new SessionManager());
@@ -82,6 +85,7 @@ internal static class Service
             using (pipe)
             {
                 var request = JsonSerializer.Deserialize<Request>(new StreamReader(pipe, leaveOpen: true).ReadLine()!, JsonSerializerOptions.Web)!;
+                Directory.SetCurrentDirectory(request.WorkingDirectory);
                 using var writer = new StreamWriter(pipe);
                 writer.WriteLine(dispatcher.Dispatch(request.Command, request.SessionId, request.Args.GetRawText()));
             }

@@ -14,9 +14,12 @@ public class CliTests : IDisposable
     public void Dispose() => Directory.Delete(folder, true);
 
     /// <summary>Runs <c>dotnet pptcli.dll</c> in the temporary folder; returns its exit code and output.</summary>
-    private (int Code, string Output) Run(params string[] args)
+    private (int Code, string Output) Run(params string[] args) => RunIn(folder, args);
+
+    /// <summary>Runs <c>dotnet pptcli.dll</c> in a folder; returns its exit code and output.</summary>
+    private static (int Code, string Output) RunIn(string workingDirectory, params string[] args)
     {
-        var start = new ProcessStartInfo("dotnet") { WorkingDirectory = folder, RedirectStandardOutput = true, RedirectStandardError = true };
+        var start = new ProcessStartInfo("dotnet") { WorkingDirectory = workingDirectory, RedirectStandardOutput = true, RedirectStandardError = true };
         start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "pptcli.dll"));
         foreach (var arg in args)
             start.ArgumentList.Add(arg);
@@ -41,6 +44,11 @@ public class CliTests : IDisposable
         Ok("slide", "add-blank", "-s", id);
         Ok("slide", "add-blank", "-s", id);
         Assert.Contains("\"slideCount\":2", Ok("slide", "get-count", "-s", id));
+        // A relative path is the caller's, not the folder the service started in.
+        var pictures = Directory.CreateDirectory(Path.Combine(folder, "pictures")).FullName;
+        File.WriteAllBytes(Path.Combine(pictures, "logo.png"), []);
+        var picture = RunIn(pictures, "image", "add-picture", "-s", id, "--slide-index", "1", "--image-path", "logo.png", "--left", "1", "--top", "1", "--width", "4", "--height", "3");
+        Assert.True(picture.Code == 0, picture.Output);
         Ok("session", "close", "-s", id, "--save");
 
         id = Ok("session", "open", Path.Combine(folder, "deck.pptx"));
