@@ -38,6 +38,7 @@ internal class SessionSettings : CommandSettings;
 /// <summary>Settings of <c>session save</c>.</summary>
 internal class SessionIdSettings : SessionSettings
 {
+    /// <summary>The session's id.</summary>
     [CommandOption("-s|--session <SESSION>")]
     [Description("Session ID from 'session create' or 'session open'")]
     public string SessionId { get; init; } = string.Empty;
@@ -46,6 +47,7 @@ internal class SessionIdSettings : SessionSettings
 /// <summary>Settings of <c>session close</c>.</summary>
 internal sealed class CloseSettings : SessionIdSettings
 {
+    /// <summary>Whether to save the presentation before closing it.</summary>
     [CommandOption("--save")]
     [Description("Save the presentation before closing it")]
     public bool Save { get; init; }
@@ -54,6 +56,7 @@ internal sealed class CloseSettings : SessionIdSettings
 /// <summary>Settings of <c>session create</c> and <c>session open</c>.</summary>
 internal sealed class PathSettings : CommandSettings
 {
+    /// <summary>The presentation's file.</summary>
     [CommandArgument(0, "<PATH>")]
     [Description("The presentation's file")]
     public string Path { get; init; } = string.Empty;
