@@ -8,10 +8,15 @@ namespace Ralvetor.PowerPointMcp.Server;
 [JsonConverter(typeof(JsonStringEnumConverter<SessionAction>))]
 public enum SessionAction
 {
+    /// <summary>Create a presentation and open a session on it (requires path).</summary>
     [JsonStringEnumMemberName("create")] Create,
+    /// <summary>Open a presentation in a new session (requires path).</summary>
     [JsonStringEnumMemberName("open")] Open,
+    /// <summary>Save a session's presentation (requires sessionId).</summary>
     [JsonStringEnumMemberName("save")] Save,
+    /// <summary>Close a session, saving first when asked (requires sessionId, optional save).</summary>
     [JsonStringEnumMemberName("close")] Close,
+    /// <summary>List the open sessions.</summary>
     [JsonStringEnumMemberName("list")] List,
 }
 

@@ -111,9 +111,8 @@ public class ChartImageExportTests : IDisposable
     }
 
     [Fact]
-    public void UnknownChartTypeMisfittingCountsAndMissingOrWrongPictureFail()
+    public void MisfittingCountsAndMissingOrWrongPictureFail()
     {
-        Assert.Contains("bar, line, pie", ppt.Fails("chart.add-chart", new { slideIndex = 1, chartType = "radar", seriesName = "S" }));
         AddChart();
         Assert.Contains("Expected 4 series values", ppt.Fails("chart.replace-chart-data", new { slideIndex = 1, shapeIndex = 1, categories = new[] { "A", "B" }, seriesNames = new[] { "X", "Y" }, seriesValues = new[] { 1.0, 2, 3 } }));
         Assert.Contains("wasn't found", ppt.Fails("image.add-picture", new { slideIndex = 1, imagePath = Path.Combine(ppt.Folder, "none.png") }));

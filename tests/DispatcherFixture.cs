@@ -10,7 +10,7 @@ public sealed class DispatcherFixture : IDisposable
 {
     public DispatcherFixture()
     {
-        Folder = Directory.CreateTempSubdirectory("pptmcp-").FullName;
+        Folder = Directory.CreateTempSubdirectory("powerpointmcp-tests-").FullName;
         Dispatcher = new CommandDispatcher(new SessionManager());
         SessionId = Call("session.create", null, new { path = Path.Combine(Folder, "deck.pptx") }).GetProperty("sessionId").GetString()!;
     }

@@ -10,7 +10,7 @@ namespace Ralvetor.PowerPointMcp.Tests;
 /// </summary>
 public sealed class McpServerTests : IDisposable
 {
-    private readonly string folder = Directory.CreateTempSubdirectory("pptmcp-").FullName;
+    private readonly string folder = Directory.CreateTempSubdirectory("powerpointmcp-tests-").FullName;
     private readonly Process server;
     private int id;
 

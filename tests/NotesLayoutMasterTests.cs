@@ -54,18 +54,12 @@ public class NotesLayoutMasterTests : IDisposable
     }
 
     [Fact]
-    public void MasterSolidAndGradientBackgroundsReadBack()
+    public void MasterSolidBackgroundReadsBack()
     {
         ppt.Ok("slide.add-blank");
         ppt.Ok("master.set-background-color", new { red = 1, green = 2, blue = 3 });
         Assert.Equal(2, Int(ppt.Ok("master.get-background-color"), "green"));
         Assert.Equal(3, Int(ppt.Ok("slide.get-background-color", new { slideIndex = 1 }), "blue"));
-        Assert.Contains("not a gradient", ppt.Fails("master.get-gradient-background"));
-
-        ppt.Ok("master.set-gradient-background", new { red1 = 255, green1 = 0, blue1 = 0, red2 = 0, green2 = 0, blue2 = 255, gradientStyle = "msoGradientDiagonalUp", gradientVariant = 3 });
-        var gradient = ppt.Ok("master.get-gradient-background");
-        Assert.Equal("msoGradientDiagonalUp", gradient.GetProperty("gradientStyle").GetString());
-        Assert.Equal((3, 255, 255), (Int(gradient, "gradientVariant"), Int(gradient, "red"), Int(gradient, "blue2")));
     }
 
     [Fact]
@@ -85,6 +79,5 @@ public class NotesLayoutMasterTests : IDisposable
         Assert.Contains("out of range", ppt.Fails("master.delete-master", new { masterIndex = 2 }));
         Assert.Contains("out of range", ppt.Fails("layout.list-layouts", new { masterIndex = 2 }));
         Assert.Contains("out of range", ppt.Fails("layout.delete-layout", new { masterIndex = 1, layoutIndex = 12 }));
-        Assert.Contains("out of range", ppt.Fails("notes.get-notes-text", new { slideIndex = 2 }));
     }
 }

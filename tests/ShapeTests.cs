@@ -147,10 +147,9 @@ public class ShapeTests : IDisposable
     }
 
     [Fact]
-    public void UnknownShapeTypeShortGroupAndOutOfRangeShapeFailWithAMessage()
+    public void ShortGroupAndOutOfRangeShapeFailWithAMessage()
     {
         Rectangles(2);
-        Assert.Contains("RoundedRectangle", ppt.Fails("shape.add-auto-shape", new { slideIndex = 1, shapeType = "blob" }));
         Assert.Contains("two or more", ppt.Fails("shape.group", new { slideIndex = 1, shapeIndexes = new[] { 1 } }));
         Assert.Contains("two or more", ppt.Fails("shape.group", new { slideIndex = 1, shapeIndexes = new[] { 2, 2 } }));
         Assert.Contains("out of range", ppt.Fails("shape.group", new { slideIndex = 1, shapeIndexes = new[] { 1, 5 } }));

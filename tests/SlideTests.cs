@@ -52,7 +52,7 @@ public class SlideTests : IDisposable
     public void SolidAndGradientBackgroundsReadBack()
     {
         ppt.Ok("slide.add-blank");
-        var solid = ppt.Ok("slide.set-background-color", new { slideIndex = 1, red = 1, green = 2, blue = 3 });
+        ppt.Ok("slide.set-background-color", new { slideIndex = 1, red = 1, green = 2, blue = 3 });
         var read = ppt.Ok("slide.get-background-color", new { slideIndex = 1 });
         Assert.Equal((1, 2, 3), (read.GetProperty("red").GetInt32(), read.GetProperty("green").GetInt32(), read.GetProperty("blue").GetInt32()));
         Assert.Contains("not a gradient", ppt.Fails("slide.get-gradient-background", new { slideIndex = 1 }));

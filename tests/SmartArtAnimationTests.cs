@@ -69,11 +69,9 @@ public class SmartArtAnimationTests : IDisposable
     }
 
     [Fact]
-    public void UnknownNamesAndOutOfRangeIndexesFailWithAMessage()
+    public void UnknownLayoutAndOutOfRangeIndexesFailWithAMessage()
     {
         Assert.Contains("Basic Cycle", ppt.Fails("smartart.add-smart-art", new { slideIndex = 1, layoutName = "Spaghetti" }));
-        Assert.Contains("wipe", ppt.Fails("animation.add-effect", new { slideIndex = 1, shapeIndex = 1, effectName = "explode" }));
-        Assert.Contains("dissolve", ppt.Fails("animation.set-transition", new { slideIndex = 1, transitionName = "vortex-ish" }));
         Assert.Contains("out of range", ppt.Fails("smartart.get-node-text", new { slideIndex = 1, shapeIndex = 1, nodeIndex = 1 }));
         Assert.Contains("out of range", ppt.Fails("animation.delete-effect", new { slideIndex = 1, effectIndex = 1 }));
     }

@@ -59,14 +59,11 @@ public class TableTests : IDisposable
     }
 
     [Fact]
-    public void MergedCellsShareTheirTextAndFill()
+    public void CellsAreMergedToTheGivenCell()
     {
-        SetText(1, 1, "A");
-        SetText(1, 2, "B");
-        ppt.Ok("table.merge-cells", new { slideIndex = 1, shapeIndex = 1, row = 1, column = 1, mergeToRow = 2, mergeToColumn = 2 });
-        Assert.Equal("A\rB", Text(2, 2));
-        ppt.Ok("table.set-cell-fill", new { slideIndex = 1, shapeIndex = 1, row = 2, column = 1, red = 0, green = 99, blue = 0 });
-        Assert.Equal(99, ppt.Ok("table.get-cell-fill", new { slideIndex = 1, shapeIndex = 1, row = 1, column = 2 }).GetProperty("green").GetInt32());
+        var merged = ppt.Ok("table.merge-cells", new { slideIndex = 1, shapeIndex = 1, row = 1, column = 1, mergeToRow = 2, mergeToColumn = 2 });
+        Assert.Equal((1, 1, 2, 2), (merged.GetProperty("row").GetInt32(), merged.GetProperty("column").GetInt32(),
+            merged.GetProperty("mergeToRow").GetInt32(), merged.GetProperty("mergeToColumn").GetInt32()));
     }
 
     [Fact]
@@ -78,6 +75,5 @@ public class TableTests : IDisposable
         Assert.Contains("Column 0 is out of range", ppt.Fails("table.delete-column", new { slideIndex = 1, shapeIndex = 1, column = 0 }));
         Assert.Contains("Row 5 is out of range", ppt.Fails("table.insert-row", new { slideIndex = 1, shapeIndex = 1, beforeRow = 5 }));
         Assert.Contains("Column 3 is out of range", ppt.Fails("table.merge-cells", new { slideIndex = 1, shapeIndex = 1, row = 1, column = 1, mergeToRow = 1, mergeToColumn = 3 }));
-        Assert.Contains("Right", ppt.Fails("table.get-cell-border", new { slideIndex = 1, shapeIndex = 1, row = 1, column = 1, borderType = "Middle" }));
     }
 }

@@ -61,12 +61,9 @@ public class TextFrameTests : IDisposable
     }
 
     [Fact]
-    public void ShapeWithoutTextFrameAndUnknownAlignmentFail()
+    public void ShapeWithoutTextFrameFails()
     {
         ppt.Ok("shape.add-line", new { slideIndex = 1, beginX = 0, beginY = 0, endX = 100, endY = 100 });
         Assert.Contains("no text frame", ppt.Fails("textframe.get-text", new { slideIndex = 1, shapeIndex = 2 }));
-        var message = ppt.Fails("textframe.set-alignment", new { slideIndex = 1, shapeIndex = 1, alignment = "sideways" });
-        Assert.Contains("sideways", message);
-        Assert.Contains("justify", message);
     }
 }

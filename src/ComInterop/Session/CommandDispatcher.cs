@@ -118,5 +118,5 @@ public sealed class CommandDispatcher
     private static string Result(object value) => JsonSerializer.Serialize(value, ServiceRegistry.DispatchJsonOptions);
 
     /// <summary>An error result.</summary>
-    public static string Error(string message) => Result(new { success = false, errorMessage = message });
+    private static string Error(string message) => Result(new { success = false, errorMessage = message });
 }

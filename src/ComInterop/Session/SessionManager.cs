@@ -13,7 +13,7 @@ public sealed record SessionInfo(string SessionId, string FilePath);
 public sealed class SessionManager
 {
     /// <summary>PowerPoint's COM ProgId.</summary>
-    public const string ProgId = "PowerPoint.Application";
+    private const string ProgId = "PowerPoint.Application";
 
     private readonly ConcurrentDictionary<string, PresentationBatch> sessions = new();
     private readonly Lazy<dynamic> application = new(CreateApplication);

@@ -51,9 +51,7 @@ public sealed class AnimationCommands : IAnimationCommands
     public AnimationOperationResult DeleteEffect(IPresentationBatch batch, int slideIndex, int effectIndex) => Run(() =>
     {
         dynamic sequence = GetSlide(batch, slideIndex).TimeLine.MainSequence;
-        int count = sequence.Count;
-        if (effectIndex < 1 || effectIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(effectIndex), $"Effect index {effectIndex} is out of range (slide {slideIndex} has {count} effects).");
+        CheckIndex(effectIndex, sequence.Count, "Effect index");
         sequence[effectIndex].Delete();
         return new AnimationOperationResult { EffectIndex = effectIndex, EffectCount = sequence.Count };
     });

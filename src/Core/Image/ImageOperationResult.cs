@@ -3,7 +3,7 @@ using Ralvetor.PowerPointMcp.Core.Models;
 namespace Ralvetor.PowerPointMcp.Core.Image;
 
 /// <summary>
-/// The result of a image command, with the values its getters read.
+/// The result of an image command, with the values its getters read.
 /// </summary>
 public sealed class ImageOperationResult : OperationResult
 {
@@ -13,10 +13,10 @@ public sealed class ImageOperationResult : OperationResult
     /// <summary>The picture's shape index on its slide.</summary>
     public int? ShapeIndex { get; set; }
 
-    /// <summary>The brightness, 0 to 1 (0.5 as taken).</summary>
+    /// <summary>The brightness, -1 to 1 (0 leaves the picture as it is).</summary>
     public float? Brightness { get; set; }
 
-    /// <summary>The contrast, 0 to 1 (0.5 as taken).</summary>
+    /// <summary>The contrast, -1 to 1 (0 leaves the picture as it is).</summary>
     public float? Contrast { get; set; }
 
     /// <summary>The colour type: Automatic, Grayscale, BlackAndWhite or Watermark.</summary>

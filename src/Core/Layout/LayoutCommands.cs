@@ -46,9 +46,7 @@ public sealed class LayoutCommands : ILayoutCommands
     public LayoutOperationResult DeleteLayout(IPresentationBatch batch, int masterIndex, int layoutIndex) => Run(() =>
     {
         dynamic layouts = GetMaster(batch, masterIndex).CustomLayouts;
-        int count = layouts.Count;
-        if (layoutIndex < 1 || layoutIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(layoutIndex), $"Layout index {layoutIndex} is out of range (master {masterIndex} has {count} layouts).");
+        CheckIndex(layoutIndex, layouts.Count, "Layout index");
         dynamic layout = layouts[layoutIndex];
         string name = layout.Name;
         layout.Delete();
@@ -59,9 +57,7 @@ public sealed class LayoutCommands : ILayoutCommands
     private static dynamic GetMaster(IPresentationBatch batch, int masterIndex)
     {
         dynamic designs = batch.Presentation.Designs;
-        int count = designs.Count;
-        if (masterIndex < 1 || masterIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(masterIndex), $"Master index {masterIndex} is out of range (the presentation has {count} masters).");
+        CheckIndex(masterIndex, designs.Count, "Master index");
         return designs[masterIndex].SlideMaster;
     }
 }

@@ -76,8 +76,7 @@ public sealed class MasterCommands : IMasterCommands
     {
         dynamic designs = batch.Presentation.Designs;
         int count = designs.Count;
-        if (masterIndex < 1 || masterIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(masterIndex), $"Master index {masterIndex} is out of range (the presentation has {count} masters).");
+        CheckIndex(masterIndex, count, "Master index");
         if (count == 1)
             throw new InvalidOperationException("Cannot delete the only slide master: a presentation needs at least one.");
         designs[masterIndex].Delete();

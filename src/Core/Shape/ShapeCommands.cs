@@ -17,7 +17,7 @@ public sealed class ShapeCommands : IShapeCommands
     private const int PpActionHyperlink = 7;
 
     /// <summary>MsoAutoShapeType names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> ShapeTypes = Names(
+    private static readonly IReadOnlyDictionary<string, int> ShapeTypes = Names(
         ("Rectangle", 1), ("Parallelogram", 2), ("Trapezoid", 3), ("Diamond", 4), ("RoundedRectangle", 5),
         ("Octagon", 6), ("IsoscelesTriangle", 7), ("Triangle", 7), ("RightTriangle", 8), ("Oval", 9),
         ("Hexagon", 10), ("Cross", 11), ("RegularPentagon", 12), ("Can", 13), ("Cube", 14), ("Bevel", 15),
@@ -28,17 +28,17 @@ public sealed class ShapeCommands : IShapeCommands
         ("FlowchartDecision", 63), ("4PointStar", 91), ("5PointStar", 92), ("Star", 92), ("8PointStar", 93));
 
     /// <summary>MsoConnectorType names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> ConnectorTypes = Names(("Straight", 1), ("Elbow", 2), ("Curve", 3));
+    private static readonly IReadOnlyDictionary<string, int> ConnectorTypes = Names(("Straight", 1), ("Elbow", 2), ("Curve", 3));
 
     /// <summary>MsoFlipCmd names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> FlipCommands = Names(("Horizontal", 0), ("Vertical", 1));
+    private static readonly IReadOnlyDictionary<string, int> FlipCommands = Names(("Horizontal", 0), ("Vertical", 1));
 
     /// <summary>MsoZOrderCmd names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> ZOrderCommands = Names(
+    private static readonly IReadOnlyDictionary<string, int> ZOrderCommands = Names(
         ("BringToFront", 0), ("SendToBack", 1), ("BringForward", 2), ("SendBackward", 3));
 
     /// <summary>MsoBevelType names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> BevelTypes = Names(
+    private static readonly IReadOnlyDictionary<string, int> BevelTypes = Names(
         ("None", 1), ("RelaxedInset", 2), ("Circle", 3), ("Slope", 4), ("Cross", 5), ("Angle", 6),
         ("SoftRound", 7), ("Convex", 8), ("CoolSlant", 9), ("Divot", 10), ("Riblet", 11), ("HardEdge", 12),
         ("ArtDeco", 13));

@@ -48,9 +48,7 @@ public sealed class SlideCommands : ISlideCommands
     public SlideOperationResult MoveTo(IPresentationBatch batch, int slideIndex, int toPosition) => Run(() =>
     {
         dynamic slide = GetSlide(batch, slideIndex);
-        int count = batch.Presentation.Slides.Count;
-        if (toPosition < 1 || toPosition > count)
-            throw new ArgumentOutOfRangeException(nameof(toPosition), $"Position {toPosition} is out of range (the presentation has {count} slides).");
+        CheckIndex(toPosition, batch.Presentation.Slides.Count, "Position");
         slide.MoveTo(toPosition);
         return new SlideOperationResult { SlideIndex = toPosition };
     });
@@ -96,9 +94,7 @@ public sealed class SlideCommands : ISlideCommands
     public SlideOperationResult AddSection(IPresentationBatch batch, int sectionIndex, string sectionName) => Run(() =>
     {
         dynamic sections = batch.Presentation.SectionProperties;
-        int count = sections.Count;
-        if (sectionIndex < 1 || sectionIndex > count + 1)
-            throw new ArgumentOutOfRangeException(nameof(sectionIndex), $"Section index {sectionIndex} is out of range (1 to {count + 1}).");
+        CheckIndex(sectionIndex, sections.Count + 1, "Section index");
         int index = sections.AddSection(sectionIndex, sectionName ?? "");
         return new SlideOperationResult { SectionIndex = index, SectionName = sectionName, SectionCount = sections.Count };
     });
@@ -130,9 +126,7 @@ public sealed class SlideCommands : ISlideCommands
     private static dynamic GetSection(IPresentationBatch batch, int sectionIndex)
     {
         dynamic sections = batch.Presentation.SectionProperties;
-        int count = sections.Count;
-        if (sectionIndex < 1 || sectionIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(sectionIndex), $"Section index {sectionIndex} is out of range (the presentation has {count} sections).");
+        CheckIndex(sectionIndex, sections.Count, "Section index");
         return sections;
     }
 }

@@ -91,9 +91,7 @@ public sealed class SmartArtCommands : ISmartArtCommands
     private static dynamic GetNode(dynamic smartArt, int nodeIndex)
     {
         dynamic nodes = smartArt.AllNodes;
-        int count = nodes.Count;
-        if (nodeIndex < 1 || nodeIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(nodeIndex), $"Node index {nodeIndex} is out of range (the diagram has {count} nodes).");
+        CheckIndex(nodeIndex, nodes.Count, "Node index");
         return nodes[nodeIndex];
     }
 

@@ -3,7 +3,7 @@ using Ralvetor.PowerPointMcp.Core.Models;
 namespace Ralvetor.PowerPointMcp.Core.SmartArt;
 
 /// <summary>
-/// The result of a smartart command, with the values its getters read.
+/// The result of a SmartArt command, with the values its getters read.
 /// </summary>
 public sealed class SmartArtOperationResult : OperationResult
 {

@@ -153,11 +153,4 @@ public sealed class TableCommands : ITableCommands
         CheckIndex(column, table.Columns.Count, "Column");
         return table.Cell(row, column);
     }
-
-    /// <summary>Fails when a 1-based row or column index is out of range.</summary>
-    private static void CheckIndex(int index, int count, string what)
-    {
-        if (index < 1 || index > count)
-            throw new ArgumentOutOfRangeException(what.ToLowerInvariant(), $"{what} {index} is out of range (the table has {count} {what.ToLowerInvariant()}s).");
-    }
 }

@@ -9,11 +9,11 @@ namespace Ralvetor.PowerPointMcp.Core.TextFrame;
 public sealed class TextFrameCommands : ITextFrameCommands
 {
     /// <summary>PpParagraphAlignment names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> Alignments = Names(
+    private static readonly IReadOnlyDictionary<string, int> Alignments = Names(
         ("left", 1), ("center", 2), ("right", 3), ("justify", 4), ("distribute", 5));
 
     /// <summary>PpAutoSize names.</summary>
-    public static readonly IReadOnlyDictionary<string, int> AutoSizes = Names(
+    private static readonly IReadOnlyDictionary<string, int> AutoSizes = Names(
         ("none", 0), ("shape-to-fit-text", 1));
 
     /// <inheritdoc />

@@ -36,9 +36,7 @@ public static class CommandHelpers
     public static dynamic GetSlide(IPresentationBatch batch, int slideIndex)
     {
         dynamic slides = batch.Presentation.Slides;
-        int count = slides.Count;
-        if (slideIndex < 1 || slideIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(slideIndex), $"Slide index {slideIndex} is out of range (the presentation has {count} slides).");
+        CheckIndex(slideIndex, slides.Count, "Slide index");
         return slides[slideIndex];
     }
 
@@ -46,10 +44,15 @@ public static class CommandHelpers
     public static dynamic GetShape(IPresentationBatch batch, int slideIndex, int shapeIndex)
     {
         dynamic shapes = GetSlide(batch, slideIndex).Shapes;
-        int count = shapes.Count;
-        if (shapeIndex < 1 || shapeIndex > count)
-            throw new ArgumentOutOfRangeException(nameof(shapeIndex), $"Shape index {shapeIndex} is out of range (slide {slideIndex} has {count} shapes).");
+        CheckIndex(shapeIndex, shapes.Count, "Shape index");
         return shapes[shapeIndex];
+    }
+
+    /// <summary>Fails when a 1-based index is not from 1 to a count, naming what the index is.</summary>
+    public static void CheckIndex(int index, int count, string what)
+    {
+        if (index < 1 || index > count)
+            throw new ArgumentOutOfRangeException(null, $"{what} {index} is out of range (1 to {count}).");
     }
 
     /// <summary>The object model's RGB value of a colour.</summary>
@@ -60,7 +63,7 @@ public static class CommandHelpers
         ((byte)(rgb & 0xFF), (byte)((rgb >> 8) & 0xFF), (byte)((rgb >> 16) & 0xFF));
 
     /// <summary>MsoFillType msoFillGradient.</summary>
-    public const int MsoFillGradient = 3;
+    private const int MsoFillGradient = 3;
 
     /// <summary>Gives a fill two colours and a gradient of a style already looked up, and names them in the result.</summary>
     public static void SetGradient(BackgroundResult result, dynamic fill, byte red1, byte green1, byte blue1, byte red2, byte green2, byte blue2, int style, int gradientVariant)
