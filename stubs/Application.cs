@@ -1,12 +1,9 @@
 // A stand-in for PowerPoint (no COM, no renderer): only the object-model members the Core calls.
-using System.Runtime.InteropServices;
-
 namespace PowerPointStub;
 
 /// <summary>
 /// The stand-in's application: the presentations it holds open.
 /// </summary>
-[ProgId("PowerPoint.Application")]
 public partial class Application
 {
     /// <summary>The open presentations.</summary>
@@ -26,14 +23,14 @@ public class Presentations : ComCollection<Presentation>
     internal Presentations(Application application) => this.application = application;
 
     /// <summary>Creates a new presentation: one master with the usual layouts, no slides.</summary>
-    public Presentation Add(int WithWindow = -1)
+    public Presentation Add()
     {
         var presentation = Presentation.CreateNew();
         return Attach(presentation, "");
     }
 
     /// <summary>Opens a presentation that the stand-in saved.</summary>
-    public Presentation Open(string FileName, int ReadOnly = 0, int Untitled = 0, int WithWindow = -1)
+    public Presentation Open(string FileName)
     {
         var full = System.IO.Path.GetFullPath(FileName);
         if (!File.Exists(full))

@@ -11,19 +11,16 @@ public partial class Designs : ComCollection<Design>
 }
 
 /// <summary>
-/// A design: a named theme with its slide master.
+/// A design: a theme with its slide master.
 /// </summary>
 public partial class Design
 {
-    /// <summary>The design's name.</summary>
-    public string Name { get; set; } = "";
-
     /// <summary>The design's slide master.</summary>
     public Master SlideMaster { get; set; } = new();
 
     internal static Design CreateDefault(string name)
     {
-        var design = new Design { Name = name, SlideMaster = new Master { Name = name } };
+        var design = new Design { SlideMaster = new Master { Name = name } };
         foreach (var layout in DefaultLayoutNames)
             design.SlideMaster.CustomLayouts.Items.Add(new CustomLayout { Name = layout });
         return design;
@@ -52,9 +49,6 @@ public partial class Master
     /// <summary>The master's background.</summary>
     public Background Background { get; set; } = new();
 
-    /// <summary>The master's shapes.</summary>
-    public Shapes Shapes { get; set; } = new();
-
     /// <summary>The presentation the master belongs to.</summary>
     [JsonIgnore]
     public Presentation? Parent { get; private set; }
@@ -62,7 +56,6 @@ public partial class Master
     internal void Reattach(Presentation presentation)
     {
         Parent = presentation;
-        Shapes.Attach(this);
         CustomLayouts.Owner = this;
         foreach (var layout in CustomLayouts.Items)
             layout.Reattach(this);
@@ -86,9 +79,6 @@ public partial class CustomLayout
     /// <summary>The layout's name.</summary>
     public string Name { get; set; } = "";
 
-    /// <summary>The layout's shapes.</summary>
-    public Shapes Shapes { get; set; } = new();
-
     /// <summary>The master the layout belongs to.</summary>
     [JsonIgnore]
     internal Master? Master { get; private set; }
@@ -97,9 +87,5 @@ public partial class CustomLayout
     [JsonIgnore]
     public Design? Design => Master?.Parent?.Designs.Items.FirstOrDefault(d => d.SlideMaster == Master);
 
-    internal void Reattach(Master master)
-    {
-        Master = master;
-        Shapes.Attach(this);
-    }
+    internal void Reattach(Master master) => Master = master;
 }

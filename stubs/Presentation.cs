@@ -17,9 +17,6 @@ public partial class Presentation
     /// <summary>The sections, which split the slides.</summary>
     public SectionProperties SectionProperties { get; set; } = new();
 
-    /// <summary>The last slide id given out.</summary>
-    public int LastSlideId { get; set; } = 255;
-
     /// <summary>The application that holds the presentation.</summary>
     [JsonIgnore]
     public Application? Application { get; internal set; }
@@ -49,7 +46,7 @@ public partial class Presentation
     }
 
     /// <summary>Saves to a file and makes it the presentation's file.</summary>
-    public void SaveAs(string FileName, int FileFormat = 11, int EmbedTrueTypeFonts = 0)
+    public void SaveAs(string FileName)
     {
         var full = System.IO.Path.GetFullPath(FileName);
         PresentationFile.Save(this, full);
@@ -69,6 +66,4 @@ public partial class Presentation
             slide.Reattach(this);
         SectionProperties.Owner = this;
     }
-
-    internal int NextSlideId() => ++LastSlideId;
 }

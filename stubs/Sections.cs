@@ -68,8 +68,6 @@ public class SectionProperties
             slide.SectionId = heir;
     }
 
-    internal int IndexOf(int sectionId) => Items.FindIndex(s => s.Id == sectionId) + 1;
-
     /// <summary>Puts the slide now at a 1-based position into the section of the slide before it, or the last section when it is last.</summary>
     internal void Place(int slideIndex)
     {

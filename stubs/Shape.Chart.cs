@@ -41,7 +41,7 @@ public class Chart
     }
 
     /// <summary>An axis by its type (xlCategory 1, xlValue 2).</summary>
-    public Axis Axes(int Type, int AxisGroup = 1)
+    public Axis Axes(int Type)
     {
         if (ChartType == Pie)
             throw new InvalidOperationException("A pie chart has no axes.");
@@ -131,7 +131,10 @@ public partial class Shape
 
 public partial class Shapes
 {
+    /// <summary>msoChart.</summary>
+    public const int MsoChart = 3;
+
     /// <summary>Adds a chart of a type (XlChartType), with no series yet; Style -1 is the type's default.</summary>
-    public Shape AddChart2(int Style, int Type, float Left, float Top, float Width, float Height, bool NewLayout = true) =>
-        Add(new Shape { Type = 3, Left = Left, Top = Top, Width = Width, Height = Height, Chart = new Chart { ChartType = Type } }, "Chart");
+    public Shape AddChart2(int Style, int Type, float Left, float Top, float Width, float Height) =>
+        Add(new Shape { Type = MsoChart, Left = Left, Top = Top, Width = Width, Height = Height, Chart = new Chart { ChartType = Type } }, "Chart");
 }

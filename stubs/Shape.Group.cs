@@ -43,7 +43,7 @@ public class ShapeRange : ComCollection<Shape>
         shapes.Add(group, "Group");
         shapes.Items.Remove(group);
         shapes.Items.Insert(place, group);
-        group.GroupItems.Attach(group);
+        group.GroupItems.Attach();
         return group;
     }
 }
@@ -69,5 +69,5 @@ public partial class Shape
         return new ShapeRange(shapes, members);
     }
 
-    partial void AttachParts() => GroupItems?.Attach(this);
+    partial void AttachParts() => GroupItems?.Attach();
 }

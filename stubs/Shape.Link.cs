@@ -2,12 +2,12 @@
 namespace PowerPointStub;
 
 /// <summary>
-/// A shape's two actions: on mouse click (1, ppMouseClick) and on mouse over (2, ppMouseOver).
+/// A shape's action on mouse click (1, ppMouseClick); the stand-in has no mouse-over action.
 /// </summary>
 public class ActionSettings : ComCollection<ActionSetting>
 {
-    /// <summary>Creates both actions, doing nothing.</summary>
-    public ActionSettings() => Items = [new(), new()];
+    /// <summary>Creates the action, doing nothing.</summary>
+    public ActionSettings() => Items = [new()];
 }
 
 /// <summary>
@@ -46,6 +46,6 @@ public partial class Shape
     /// <summary>The shape's alternative text.</summary>
     public string AlternativeText { get; set; } = "";
 
-    /// <summary>The shape's mouse-click and mouse-over actions.</summary>
+    /// <summary>The shape's mouse-click action.</summary>
     public ActionSettings ActionSettings { get; set; } = new();
 }

@@ -39,12 +39,14 @@ public partial class Shape
 
 public partial class Shapes
 {
-    /// <summary>Inserts a picture from a file (msoPicture, or msoLinkedPicture when linked and not saved with the document).</summary>
-    public Shape AddPicture(string FileName, int LinkToFile, int SaveWithDocument, float Left, float Top, float Width = -1, float Height = -1)
+    /// <summary>msoPicture.</summary>
+    public const int MsoPicture = 13;
+
+    /// <summary>Inserts a picture from a file, saved with the document (the Core does not link).</summary>
+    public Shape AddPicture(string FileName, int LinkToFile, int SaveWithDocument, float Left, float Top, float Width, float Height)
     {
         if (!File.Exists(FileName))
             throw new FileNotFoundException($"The specified file wasn't found: {FileName}", FileName);
-        var type = LinkToFile != 0 && SaveWithDocument == 0 ? 11 : 13;
-        return Add(new Shape { Type = type, Left = Left, Top = Top, Width = Width, Height = Height, PictureFormat = new() }, "Picture");
+        return Add(new Shape { Type = MsoPicture, Left = Left, Top = Top, Width = Width, Height = Height, PictureFormat = new() }, "Picture");
     }
 }

@@ -49,12 +49,10 @@ public class SmartArt
 public class SmartArtNodes : ComCollection<SmartArtNode>, IJsonOnDeserialized
 {
     /// <summary>Adds a node at the end of this level.</summary>
-    public SmartArtNode Add() => Insert(Count, new SmartArtNode());
-
-    internal SmartArtNode Insert(int position, SmartArtNode node)
+    public SmartArtNode Add()
     {
-        Items.Insert(position, node);
-        node.Owner = this;
+        var node = new SmartArtNode { Owner = this };
+        Items.Add(node);
         return node;
     }
 
@@ -72,12 +70,6 @@ public class SmartArtNodes : ComCollection<SmartArtNode>, IJsonOnDeserialized
 /// </summary>
 public class SmartArtNode
 {
-    /// <summary>msoSmartArtNodeDefault.</summary>
-    public const int NodeDefault = 1;
-
-    /// <summary>msoSmartArtNodeAfter.</summary>
-    public const int NodeAfter = 2;
-
     /// <summary>msoSmartArtNodeBelow.</summary>
     public const int NodeBelow = 5;
 
@@ -90,13 +82,9 @@ public class SmartArtNode
     [JsonIgnore]
     internal SmartArtNodes? Owner { get; set; }
 
-    /// <summary>Adds a node after this one (default, after) or as its last child (below).</summary>
-    public SmartArtNode AddNode(int Position = NodeDefault, int Type = 1) => Position switch
-    {
-        NodeBelow => Nodes.Add(),
-        NodeDefault or NodeAfter => Owner!.Insert(Owner.Items.IndexOf(this) + 1, new SmartArtNode()),
-        _ => throw new ArgumentException($"The stand-in does not add nodes at position {Position}.", nameof(Position)),
-    };
+    /// <summary>Adds a node as this one's last child (below, the one position the stand-in takes).</summary>
+    public SmartArtNode AddNode(int Position) => Position == NodeBelow ? Nodes.Add()
+        : throw new ArgumentException($"The stand-in does not add nodes at position {Position}.", nameof(Position));
 
     /// <summary>Removes the node and its children.</summary>
     public void Delete() => Owner!.Items.Remove(this);

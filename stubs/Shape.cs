@@ -4,16 +4,12 @@ using System.Text.Json.Serialization;
 namespace PowerPointStub;
 
 /// <summary>
-/// The shapes of a slide, layout, master or group.
+/// The shapes of a slide, notes page or group.
 /// </summary>
 public partial class Shapes : ComCollection<Shape>
 {
     /// <summary>The last shape id given out.</summary>
     public int LastId { get; set; }
-
-    /// <summary>The slide, layout, master or group shape that holds these shapes.</summary>
-    [JsonIgnore]
-    internal object? Parent { get; private set; }
 
     /// <summary>Adds a shape at the top of the z-order, giving it an id and, if it has none, a name.</summary>
     internal Shape Add(Shape shape, string namePrefix)
@@ -26,9 +22,8 @@ public partial class Shapes : ComCollection<Shape>
         return shape;
     }
 
-    internal void Attach(object parent)
+    internal void Attach()
     {
-        Parent = parent;
         foreach (var shape in Items)
             shape.Attach(this);
     }

@@ -27,13 +27,11 @@ public class TimeLine
 /// </summary>
 public class Sequence : ComCollection<Effect>, IJsonOnDeserialized
 {
-    /// <summary>Adds an effect on a shape, at a 1-based index or (-1) at the end.</summary>
-    public Effect AddEffect(Shape Shape, int effectId, int Level = 0, int trigger = 1, int Index = -1)
+    /// <summary>Adds an effect on a shape at the end (the Core passes Index -1).</summary>
+    public Effect AddEffect(Shape Shape, int effectId, int Level, int trigger, int Index)
     {
-        if (Index != -1 && (Index < 1 || Index > Count + 1))
-            throw new ArgumentOutOfRangeException(nameof(Index), $"The effect index {Index} is out of range (1 to {Count + 1}).");
         var effect = new Effect { Shape = Shape, EffectType = effectId, Timing = new Timing { TriggerType = trigger }, Owner = this };
-        Items.Insert(Index == -1 ? Count : Index - 1, effect);
+        Items.Add(effect);
         return effect;
     }
 

@@ -17,8 +17,7 @@ public partial class Slides : ComCollection<Slide>
         if (Index < 1 || Index > Count + 1)
             throw new ArgumentOutOfRangeException(nameof(Index), $"The slide index {Index} is out of range (1 to {Count + 1}).");
         var presentation = Owner!;
-        var slide = new Slide { SlideID = presentation.NextSlideId(), CustomLayout = pCustomLayout };
-        slide.Name = "Slide" + slide.SlideID;
+        var slide = new Slide { CustomLayout = pCustomLayout };
         Insert(Index, slide);
         slide.Reattach(presentation);
         return slide;
@@ -36,12 +35,6 @@ public partial class Slides : ComCollection<Slide>
 /// </summary>
 public partial class Slide
 {
-    /// <summary>The slide's unique id.</summary>
-    public int SlideID { get; set; }
-
-    /// <summary>The slide's name.</summary>
-    public string Name { get; set; } = "";
-
     /// <summary>The id of the section that holds the slide, or 0 when there are no sections.</summary>
     public int SectionId { get; set; }
 
@@ -69,10 +62,6 @@ public partial class Slide
     [JsonIgnore]
     public int SlideIndex => Parent == null ? 0 : Parent.Slides.Items.IndexOf(this) + 1;
 
-    /// <summary>The 1-based index of the section that holds the slide.</summary>
-    [JsonIgnore]
-    public int sectionIndex => Parent?.SectionProperties.IndexOf(SectionId) ?? 0;
-
     /// <summary>Removes the slide.</summary>
     public void Delete() => Parent!.Slides.Items.Remove(this);
 
@@ -82,8 +71,6 @@ public partial class Slide
         var presentation = Parent!;
         var copy = PresentationFile.Copy(this);
         copy.CustomLayout = CustomLayout;
-        copy.SlideID = presentation.NextSlideId();
-        copy.Name = "Slide" + copy.SlideID;
         presentation.Slides.Items.Insert(SlideIndex, copy);
         copy.Reattach(presentation);
         return new SlideRange([copy]);
@@ -102,7 +89,7 @@ public partial class Slide
     internal void Reattach(Presentation presentation)
     {
         Parent = presentation;
-        Shapes.Attach(this);
+        Shapes.Attach();
     }
 }
 
