@@ -4,14 +4,14 @@ using System.Text.Json.Serialization;
 namespace PowerPointStub;
 
 /// <summary>
-/// The shapes of a slide, layout, master or group.
+/// The shapes of a slide, notes page or group.
 /// </summary>
 public partial class Shapes : ComCollection<Shape>
 {
     /// <summary>The last shape id given out.</summary>
     public int LastId { get; set; }
 
-    /// <summary>The slide, layout, master or group shape that holds these shapes.</summary>
+    /// <summary>The slide or group shape that holds these shapes.</summary>
     [JsonIgnore]
     internal object? Parent { get; private set; }
 
