@@ -56,7 +56,6 @@ public partial class Master
     internal void Reattach(Presentation presentation)
     {
         Parent = presentation;
-        CustomLayouts.Owner = this;
         foreach (var layout in CustomLayouts.Items)
             layout.Reattach(this);
     }
@@ -65,11 +64,7 @@ public partial class Master
 /// <summary>
 /// A master's layouts.
 /// </summary>
-public partial class CustomLayouts : ComCollection<CustomLayout>
-{
-    [JsonIgnore]
-    internal Master? Owner { get; set; }
-}
+public class CustomLayouts : ComCollection<CustomLayout>;
 
 /// <summary>
 /// A slide layout of a master.
