@@ -86,8 +86,15 @@ internal static class Service
             {
                 var request = JsonSerializer.Deserialize<Request>(new StreamReader(pipe, leaveOpen: true).ReadLine()!, JsonSerializerOptions.Web)!;
                 Directory.SetCurrentDirectory(request.WorkingDirectory);
-                using var writer = new StreamWriter(pipe);
-                writer.WriteLine(dispatcher.Dispatch(request.Command, request.SessionId, request.Args.GetRawText()));
+                try
+                {
+                    using var writer = new StreamWriter(pipe);
+                    writer.WriteLine(dispatcher.Dispatch(request.Command, request.SessionId, request.Args.GetRawText()));
+                }
+                catch (IOException)
+                {
+                    // The caller left before its answer (such as on Ctrl+C); the sessions stay open.
+                }
             }
             if (dispatcher.Sessions.List().Count == 0)
             {

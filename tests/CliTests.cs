@@ -1,4 +1,6 @@
 using System.Diagnostics;
+using System.IO.Pipes;
+using System.Text.Json;
 using Xunit;
 
 namespace Ralvetor.PowerPointMcp.Tests;
@@ -43,6 +45,14 @@ public class CliTests : IDisposable
         var id = Ok("session", "create", "deck.pptx");
         Ok("slide", "add-blank", "-s", id);
         Ok("slide", "add-blank", "-s", id);
+        Assert.Contains("\"slideCount\":2", Ok("slide", "get-count", "-s", id));
+        // A caller that leaves before its answer (such as on Ctrl+C) leaves the service and its sessions running.
+        using (var pipe = new NamedPipeClientStream(".", "pptcli-" + Environment.UserName, PipeDirection.InOut))
+        {
+            pipe.Connect(5000);
+            pipe.Write(JsonSerializer.SerializeToUtf8Bytes(new { command = "export.export-all-slides-to-images", sessionId = id, args = new { outputDirectory = "out" }, workingDirectory = folder }));
+            pipe.WriteByte((byte)'\n');
+        }
         Assert.Contains("\"slideCount\":2", Ok("slide", "get-count", "-s", id));
         // A relative path is the caller's, not the folder the service started in.
         var pictures = Directory.CreateDirectory(Path.Combine(folder, "pictures")).FullName;
