@@ -53,7 +53,7 @@ public partial class Shape
     /// <summary>The members of a group shape; null for other shapes.</summary>
     public Shapes? GroupItems { get; set; }
 
-    /// <summary>Puts a group's members back in the group's z-order place, in place of the group.</summary>
+    /// <summary>Puts a group's members back in the group's z-order place, in place of the group; the group's animation effects go with it.</summary>
     public ShapeRange Ungroup()
     {
         if (GroupItems == null)
@@ -62,6 +62,7 @@ public partial class Shape
         var members = GroupItems.Items;
         var place = shapes.Items.IndexOf(this);
         shapes.Items.RemoveAt(place);
+        (shapes.Parent as Slide)?.TimeLine.MainSequence.Items.RemoveAll(effect => effect.Shape == this);
         shapes.Items.InsertRange(place, members);
         foreach (var member in members)
             member.Attach(shapes);

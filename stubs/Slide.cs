@@ -82,6 +82,8 @@ public partial class Slide
         var slides = Parent!.Slides;
         if (toPos < 1 || toPos > slides.Count)
             throw new ArgumentOutOfRangeException(nameof(toPos), $"The position {toPos} is out of range (1 to {slides.Count}).");
+        if (toPos == SlideIndex)
+            return; // in place: the slide stays in its section
         slides.Items.Remove(this);
         slides.Insert(toPos, this);
     }

@@ -121,8 +121,10 @@ public class ShapeTests : IDisposable
 
         ppt.Ok("session.close", new { save = true });
         var id = ppt.Call("session.open", null, new { path = Path.Combine(ppt.Folder, "deck.pptx") }).GetProperty("sessionId").GetString();
+        ppt.Call("animation.add-effect", id, new { slideIndex = 1, shapeIndex = 2, effectName = "fade" });
         var ungrouped = ppt.Call("shape.ungroup", id, new { slideIndex = 1, shapeIndex = 2 });
         Assert.Equal((2, 3), (ungrouped.GetProperty("groupItemCount").GetInt32(), ungrouped.GetProperty("shapeCount").GetInt32()));
+        Assert.Equal(0, ppt.Call("animation.get-effect-count", id, new { slideIndex = 1 }).GetProperty("effectCount").GetInt32());
         ppt.Call("shape.ungroup", id, new { slideIndex = 1, shapeIndex = 2 });
         Assert.Equal(4, ppt.Call("shape.get-count", id, new { slideIndex = 1 }).GetProperty("shapeCount").GetInt32());
         Assert.Equal(1, ppt.Call("shape.set-z-order", id, new { slideIndex = 1, shapeIndex = 4, zOrderCommand = "SendToBack" }).GetProperty("shapeIndex").GetInt32());

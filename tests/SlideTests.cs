@@ -80,11 +80,13 @@ public class SlideTests : IDisposable
     [Fact]
     public void SectionsAreAddedRenamedCountedNamedAndDeletedWithAndWithoutSlides()
     {
-        for (var i = 0; i < 3; i++)
+        for (var i = 0; i < 4; i++)
             ppt.Ok("slide.add-blank");
         ppt.Ok("slide.add-section", new { sectionIndex = 1, sectionName = "Intro" });
         ppt.Ok("slide.add-section", new { sectionIndex = 2, sectionName = "Body" });
-        ppt.Ok("slide.move-to", new { slideIndex = 1, toPosition = 3 });
+        ppt.Ok("slide.move-to", new { slideIndex = 1, toPosition = 4 });
+        ppt.Ok("slide.move-to", new { slideIndex = 1, toPosition = 4 });
+        ppt.Ok("slide.move-to", new { slideIndex = 3, toPosition = 3 }); // in place: it stays in Body
         ppt.Ok("slide.rename-section", new { sectionIndex = 2, sectionName = "Main" });
         Assert.Equal(2, ppt.Ok("slide.get-section-count").GetProperty("sectionCount").GetInt32());
         Assert.Equal("Main", ppt.Ok("slide.get-section-name", new { sectionIndex = 2 }).GetProperty("sectionName").GetString());
