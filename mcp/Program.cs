@@ -10,6 +10,13 @@ builder.Logging.ClearProviders();
 builder.Logging.AddConsole(o => o.LogToStandardErrorThreshold = LogLevel.Trace);
 
 var dispatcher = new CommandDispatcher(new SessionManager());
-builder.Services.AddMcpServer().WithStdioServerTransport().WithTools(Tools.All(dispatcher.Forward));
+builder.Services.AddMcpServer().WithStdioServerTransport().WithTools(Tools.All(Forward));
 
 await builder.Build().RunAsync();
+
+// A client may call tools in parallel; the presentations take one command at a time.
+string Forward(string command, string? sessionId, object? request)
+{
+    lock (dispatcher)
+        return dispatcher.Forward(command, sessionId, request);
+}

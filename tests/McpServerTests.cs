@@ -68,6 +68,25 @@ public sealed class McpServerTests : IDisposable
         Call("slide", new { action = "add-blank", sessionId });
         var count = JsonNode.Parse(Text(Call("slide", new { action = "get-count", sessionId })))!;
         Assert.Equal(1, count["slideCount"]!.GetValue<int>());
+
+        // Tool calls sent together, as a client may make them in parallel, each add their own shape.
+        server.StandardInput.Write(string.Concat(Enumerable.Range(0, 2000).Select(_ => JsonSerializer.Serialize(new
+        {
+            jsonrpc = "2.0", id = ++id, method = "tools/call",
+            @params = new { name = "shape", arguments = new { action = "add-rectangle", sessionId, slideIndex = 1, left = 1, top = 1, width = 5, height = 5 } },
+        }) + "\n")));
+        server.StandardInput.Flush();
+        var shapeIds = new HashSet<int>();
+        for (var answers = 0; answers < 2000;)
+        {
+            var message = JsonNode.Parse(server.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(30)).Result!)!;
+            if (message["id"] == null)
+                continue;
+            answers++;
+            shapeIds.Add(JsonNode.Parse(Text(message["result"]!))!["shapeId"]!.GetValue<int>());
+        }
+        Assert.Equal(2000, shapeIds.Count);
+        Assert.Equal(2000, JsonNode.Parse(Text(Call("shape", new { action = "get-count", sessionId, slideIndex = 1 })))!["shapeCount"]!.GetValue<int>());
     }
 
     [Fact]
