@@ -40,17 +40,23 @@ public sealed class McpServerTests : IDisposable
         server.StandardInput.Flush();
     }
 
-    /// <summary>Sends a request and returns its result, skipping any other message; every read is bounded.</summary>
+    /// <summary>Sends a request and returns its result, skipping any other message.</summary>
     private JsonNode Request(string method, object parameters)
     {
         Send(new { jsonrpc = "2.0", id = ++id, method, @params = parameters });
         while (true)
         {
-            var line = server.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(30)).Result;
-            var message = JsonNode.Parse(line ?? throw new EndOfStreamException("The server closed its output."))!;
+            var message = Receive();
             if (message["id"]?.GetValue<int>() == id)
                 return message["result"] ?? throw new InvalidOperationException(message.ToJsonString());
         }
+    }
+
+    /// <summary>Reads the server's next message; the read is bounded.</summary>
+    private JsonNode Receive()
+    {
+        var line = server.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(30)).Result;
+        return JsonNode.Parse(line ?? throw new EndOfStreamException("The server closed its output."))!;
     }
 
     private JsonNode Call(string tool, object arguments) => Request("tools/call", new { name = tool, arguments });
@@ -79,7 +85,7 @@ public sealed class McpServerTests : IDisposable
         var shapeIds = new HashSet<int>();
         for (var answers = 0; answers < 2000;)
         {
-            var message = JsonNode.Parse(server.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(30)).Result!)!;
+            var message = Receive();
             if (message["id"] == null)
                 continue;
             answers++;
