@@ -20,9 +20,9 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed class AddEffectArgs
         {
-            /// <summary>Zero-based slide index (required)</summary>
+            /// <summary>1-based slide index (required)</summary>
             public int? SlideIndex { get; set; }
-            /// <summary>Zero-based shape index on the slide (required)</summary>
+            /// <summary>1-based shape index on the slide (required)</summary>
             public int? ShapeIndex { get; set; }
             /// <summary>Effect name (e.g. "fade", "wipe", "fly-in")</summary>
             public string? EffectName { get; set; }
@@ -37,7 +37,7 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed class GetEffectCountArgs
         {
-            /// <summary>Zero-based slide index (required)</summary>
+            /// <summary>1-based slide index (required)</summary>
             public int? SlideIndex { get; set; }
         }
 
@@ -46,9 +46,9 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed class DeleteEffectArgs
         {
-            /// <summary>Zero-based slide index (required)</summary>
+            /// <summary>1-based slide index (required)</summary>
             public int? SlideIndex { get; set; }
-            /// <summary>Zero-based effect index on the slide (required)</summary>
+            /// <summary>1-based effect index on the slide (required)</summary>
             public int? EffectIndex { get; set; }
         }
 
@@ -57,7 +57,7 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed class GetTransitionArgs
         {
-            /// <summary>Zero-based slide index (required)</summary>
+            /// <summary>1-based slide index (required)</summary>
             public int? SlideIndex { get; set; }
         }
 
@@ -66,7 +66,7 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed class SetTransitionArgs
         {
-            /// <summary>Zero-based slide index (required)</summary>
+            /// <summary>1-based slide index (required)</summary>
             public int? SlideIndex { get; set; }
             /// <summary>Transition name (e.g. "fade", "wipe", "none")</summary>
             public string? TransitionName { get; set; }
@@ -85,17 +85,17 @@ public static partial class ServiceRegistry
         /// </summary>
         public sealed partial record SetTransitionRequest
         {
-            private float? brp = AdvanceTimeSeconds;
+            private float? advanceTimeSeconds = AdvanceTimeSeconds;
 
             /// <summary>Seconds before auto-advance fires.</summary>
             public float? AdvanceTimeSeconds
             {
-                // Reads and writes the field brp directly, so there is no default, range check or
-                // conversion here; a null value passes through unchanged.
-                get => brp;
+                // Reads and writes the field advanceTimeSeconds directly, so there is no default,
+                // range check or conversion here; a null value passes through unchanged.
+                get => advanceTimeSeconds;
                 // Init-only, so AdvanceTimeSeconds can be set only in an object initializer or
                 // with-expression, and never after the request is built.
-                init => brp = value;
+                init => advanceTimeSeconds = value;
             }
         }
 

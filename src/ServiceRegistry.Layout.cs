@@ -213,36 +213,36 @@ public static partial class ServiceRegistry
             {
                 case LayoutAction.SetLayout:
                 {
-                    var a = DeserializeArgs<SetLayoutArgs>(argsJson);
+                    var args = DeserializeArgs<SetLayoutArgs>(argsJson);
                     var result = commands.SetLayout(
                         batch,
-                        a.SlideIndex.GetValueOrDefault(),
-                        a.LayoutName!);
+                        args.SlideIndex.GetValueOrDefault(),
+                        args.LayoutName!);
                     return System.Text.Json.JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case LayoutAction.GetLayout:
                 {
-                    var a = DeserializeArgs<GetLayoutArgs>(argsJson);
+                    var args = DeserializeArgs<GetLayoutArgs>(argsJson);
                     var result = commands.GetLayout(
                         batch,
-                        a.SlideIndex.GetValueOrDefault());
+                        args.SlideIndex.GetValueOrDefault());
                     return System.Text.Json.JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case LayoutAction.ListLayouts:
                 {
-                    var a = DeserializeArgs<ListLayoutsArgs>(argsJson);
+                    var args = DeserializeArgs<ListLayoutsArgs>(argsJson);
                     var result = commands.ListLayouts(
                         batch,
-                        a.MasterIndex.GetValueOrDefault());
+                        args.MasterIndex.GetValueOrDefault());
                     return System.Text.Json.JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case LayoutAction.DeleteLayout:
                 {
-                    var a = DeserializeArgs<DeleteLayoutArgs>(argsJson);
+                    var args = DeserializeArgs<DeleteLayoutArgs>(argsJson);
                     var result = commands.DeleteLayout(
                         batch,
-                        a.MasterIndex.GetValueOrDefault(),
-                        a.LayoutIndex.GetValueOrDefault());
+                        args.MasterIndex.GetValueOrDefault(),
+                        args.LayoutIndex.GetValueOrDefault());
                     return System.Text.Json.JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 default:
