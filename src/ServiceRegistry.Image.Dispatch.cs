@@ -48,7 +48,7 @@ public static partial class ServiceRegistry
         /// <summary>
         /// Sets the crop percentages for a picture.
         /// </summary>
-        public sealed partial record SetCropRequest(int SlideIndex, int ShapeIndex, float CropLeft, float CropTop, float CropRight, float CropBottom);
+        public sealed record SetCropRequest(int SlideIndex, int ShapeIndex, float CropLeft, float CropTop, float CropRight, float CropBottom);
 
         /// <summary>
         /// Dispatches a Image tool action to the corresponding Core command method.
@@ -76,9 +76,8 @@ public static partial class ServiceRegistry
                     var parsed = DeserializeArgs<AddPictureArgs>(argsJson);
                     // A missing SlideIndex becomes 0 and a missing path becomes null; the
                     // dispatcher never rejects absent arguments, so any range or null checks must
-                    // happen inside the command. The batch is passed with the null-forgiving
-                    // operator, so a null batch reaches the command unchanged.
-                    var result = commands.AddPicture(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ImagePath ?? default!, parsed.Left ?? default!, parsed.Top ?? default!, parsed.Width ?? default!, parsed.Height ?? default!);
+                    // happen inside the command. A null batch reaches the command unchanged.
+                    var result = commands.AddPicture(batch, parsed.SlideIndex ?? 0, parsed.ImagePath!, parsed.Left ?? 0, parsed.Top ?? 0, parsed.Width ?? 0, parsed.Height ?? 0);
                     // Every branch serializes with the same shared options, so all tools return
                     // results in one JSON shape.
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
@@ -89,26 +88,26 @@ public static partial class ServiceRegistry
                     // Missing Brightness or Contrast fall back to 0, which the command cannot tell
                     // apart from an explicit zero. A request that omits one value therefore sets
                     // it to 0 instead of leaving it as it was.
-                    var result = commands.SetBrightnessContrast(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0, parsed.Brightness ?? default!, parsed.Contrast ?? default!);
+                    var result = commands.SetBrightnessContrast(batch, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0, parsed.Brightness ?? 0, parsed.Contrast ?? 0);
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case ImageAction.GetBrightnessContrast:
                 {
                     var parsed = DeserializeArgs<GetBrightnessContrastArgs>(argsJson);
-                    var result = commands.GetBrightnessContrast(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0);
+                    var result = commands.GetBrightnessContrast(batch, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0);
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case ImageAction.SetRecolor:
                 {
                     var parsed = DeserializeArgs<SetRecolorArgs>(argsJson);
                     // A missing ColorType reaches the command as null, not as an empty string.
-                    var result = commands.SetRecolor(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0, parsed.ColorType ?? default!);
+                    var result = commands.SetRecolor(batch, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0, parsed.ColorType!);
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case ImageAction.GetRecolor:
                 {
                     var parsed = DeserializeArgs<GetRecolorArgs>(argsJson);
-                    var result = commands.GetRecolor(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0);
+                    var result = commands.GetRecolor(batch, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0);
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case ImageAction.SetCrop:
@@ -116,13 +115,13 @@ public static partial class ServiceRegistry
                     var parsed = DeserializeArgs<SetCropArgs>(argsJson);
                     // Each missing crop edge becomes 0, so sending only CropLeft also sets the
                     // other three edges to 0 rather than keeping their current values.
-                    var result = commands.SetCrop(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0, parsed.CropLeft ?? default!, parsed.CropTop ?? default!, parsed.CropRight ?? default!, parsed.CropBottom ?? default!);
+                    var result = commands.SetCrop(batch, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0, parsed.CropLeft ?? 0, parsed.CropTop ?? 0, parsed.CropRight ?? 0, parsed.CropBottom ?? 0);
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 case ImageAction.GetCrop:
                 {
                     var parsed = DeserializeArgs<GetCropArgs>(argsJson);
-                    var result = commands.GetCrop(batch! /* batch:standard */, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0);
+                    var result = commands.GetCrop(batch, parsed.SlideIndex ?? 0, parsed.ShapeIndex ?? 0);
                     return JsonSerializer.Serialize(result, DispatchJsonOptions);
                 }
                 default:
