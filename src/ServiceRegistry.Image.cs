@@ -9,8 +9,6 @@ public static partial class ServiceRegistry
 {
     public static partial class Image
     {
-        public sealed partial record SetCropRequest;
-
         /// <summary>
         /// Both indices travel to the service as plain ints, so a request built from this record
         /// always carries a value for each; nothing here marks either as optional.

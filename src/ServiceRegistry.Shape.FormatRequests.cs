@@ -28,7 +28,7 @@ public static partial class ServiceRegistry
         /// <param name="ShapeIndex">1-based shape index</param>
         /// <param name="Width">Width in points</param>
         /// <param name="Height">Height in points</param>
-        public sealed partial record SetSizeRequest(
+        public sealed record SetSizeRequest(
             int SlideIndex,
             int ShapeIndex,
             float Width,

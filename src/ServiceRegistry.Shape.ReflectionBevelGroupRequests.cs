@@ -16,7 +16,7 @@ public static partial class ServiceRegistry
         /// <summary>
         /// Set reflection effect on shape.
         /// </summary>
-        public sealed partial record SetReflectionRequest(int SlideIndex, int ShapeIndex, [Description("true to add reflection, false to remove")]
+        public sealed record SetReflectionRequest(int SlideIndex, int ShapeIndex, [Description("true to add reflection, false to remove")]
 bool Visible, [Description("Reflection transparency percentage. Zero (0) = fully opaque reflection.")]
 float Transparency = 0.5f, [Description("Reflection size percentage. The height of the reflection relative to the original shape.")]
 float Size = 50f, [Description("Reflection blur in points")]

@@ -205,6 +205,6 @@ namespace Ralvetor.PowerPointMcp.Generated;
             public sealed record MoveToRequest(int SlideIndex, int ToPosition);
             public sealed record SetBackgroundColorRequest(int SlideIndex, byte Red, byte Green, byte Blue);
             public sealed record GetBackgroundColorRequest(int SlideIndex);
-            public sealed partial record SetGradientBackgroundRequest(int SlideIndex, byte Red1, byte Green1, byte Blue1, byte Red2, byte Green2, byte Blue2, string GradientStyle = "msoGradientHorizontal", int GradientVariant = 1);
+            public sealed record SetGradientBackgroundRequest(int SlideIndex, byte Red1, byte Green1, byte Blue1, byte Red2, byte Green2, byte Blue2, string GradientStyle = "msoGradientHorizontal", int GradientVariant = 1);
         }
     }

@@ -10,8 +10,6 @@ public static partial class ServiceRegistry
 {
     public static partial class SmartArt
     {
-        public sealed partial record SetNodeTextRequest;
-
         public sealed record GetNodeTextRequest(int SlideIndex, int ShapeIndex, int NodeIndex);
 
         public sealed record DeleteNodeRequest(int SlideIndex, int ShapeIndex, int NodeIndex);

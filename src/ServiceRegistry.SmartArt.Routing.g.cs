@@ -257,7 +257,7 @@ public static partial class ServiceRegistry
             }
         }
 
-        public sealed partial record SetNodeTextRequest
+        public sealed record SetNodeTextRequest
         {
             public int SlideIndex { get; init; }
             public int ShapeIndex { get; init; }

@@ -212,7 +212,7 @@ public static partial class ServiceRegistry
 
         /// <summary>Typed request record for get-bold.</summary>
         [McpMetadata(Action = "get-bold", CliCommand = "get-bold", ReadOnly = true, Idempotent = true, Destructive = false)]
-        public sealed partial record GetBoldRequest(
+        public sealed record GetBoldRequest(
             [property: Description("1-based slide index")]
         int SlideIndex,
             [property: Description("1-based shape index")]

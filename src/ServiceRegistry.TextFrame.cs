@@ -189,7 +189,7 @@ namespace Ralvetor.PowerPointMcp.Generated
             public int? ShapeIndex { get; set; }
         }
 
-        public sealed partial record GetFontNameRequest(
+        public sealed record GetFontNameRequest(
             int SlideIndex,
             int ShapeIndex
 );
