@@ -17,13 +17,13 @@ public static partial class ServiceRegistry
         public const string Category = "chart";
 
         /// <summary>MCP tool name for this service.</summary>
-        public const string McpToolName = @"chart";
+        public const string McpToolName = "chart";
 
         /// <summary>Whether this service requires a session.</summary>
         public const bool RequiresSession = true;
 
         /// <summary>CLI command name for this service.</summary>
-        public const string CliCommandName = @"chart";
+        public const string CliCommandName = "chart";
 
         // Action constants
         public const string AddChartAction = "add-chart";

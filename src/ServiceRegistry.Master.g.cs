@@ -15,7 +15,7 @@ public static partial class ServiceRegistry
     ///
     /// Slide master commands: read/edit the title and body placeholder fonts on the
     /// presentation's slide master, and read/edit the slide master's background fill
-    /// color. Operates within an already-open &lt;see cref="ISessionContext"/&gt;.
+    /// color. Operates within an already-open &lt;see cref="IPresentationBatch"/&gt;.
     /// Changes here apply to every slide that inherits from the master (i.e. any
     /// slide that does not itself override the property), which is the practical
     /// "edit the master, not each slide" workflow PowerPoint's COM object model supports
@@ -143,7 +143,7 @@ public static partial class ServiceRegistry
         // ========================================
 
         /// <summary>
-        /// Parses an action string to the MasterAction enum (case-insensitive).
+        /// Parses an action string to the MasterAction enum.
         /// </summary>
         /// <param name="actionString">The action string to parse (e.g., "get-title-font", "set-title-font").</param>
         /// <param name="action">The parsed action enum value.</param>

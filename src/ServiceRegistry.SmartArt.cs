@@ -27,59 +27,59 @@ public static partial class ServiceRegistry
         public const string CliCommandName = "smartart";
 
         /// <summary>
-        /// Action constant: add_smart_art
+        /// Action constant: add-smart-art
         /// </summary>
         public const string AddSmartArtAction = "add-smart-art";
 
         /// <summary>
-        /// Action constant: add_node
+        /// Action constant: add-node
         /// </summary>
         public const string AddNodeAction = "add-node";
 
         /// <summary>
-        /// Action constant: add_child_node
+        /// Action constant: add-child-node
         /// </summary>
         public const string AddChildNodeAction = "add-child-node";
 
         /// <summary>
-        /// Action constant: set_node_text
+        /// Action constant: set-node-text
         /// </summary>
         public const string SetNodeTextAction = "set-node-text";
 
         /// <summary>
-        /// Action constant: get_node_text
+        /// Action constant: get-node-text
         /// </summary>
         public const string GetNodeTextAction = "get-node-text";
 
         /// <summary>
-        /// Action constant: delete_node
+        /// Action constant: delete-node
         /// </summary>
         public const string DeleteNodeAction = "delete-node";
 
         /// <summary>
-        /// Action constant: get_node_count
+        /// Action constant: get-node-count
         /// </summary>
         public const string GetNodeCountAction = "get-node-count";
 
-        /// <summary>CommandRouter key for Add smart art.</summary>
+        /// <summary>CommandDispatcher key for Add smart art.</summary>
         public const string AddSmartArtCommand = "smartart.add-smart-art";
 
-        /// <summary>CommandRouter key for Add node.</summary>
+        /// <summary>CommandDispatcher key for Add node.</summary>
         public const string AddNodeCommand = "smartart.add-node";
 
-        /// <summary>CommandRouter key for Add child node.</summary>
+        /// <summary>CommandDispatcher key for Add child node.</summary>
         public const string AddChildNodeCommand = "smartart.add-child-node";
 
-        /// <summary>CommandRouter key for Set node text.</summary>
+        /// <summary>CommandDispatcher key for Set node text.</summary>
         public const string SetNodeTextCommand = "smartart.set-node-text";
 
-        /// <summary>CommandRouter key for Get node text.</summary>
+        /// <summary>CommandDispatcher key for Get node text.</summary>
         public const string GetNodeTextCommand = "smartart.get-node-text";
 
-        /// <summary>CommandRouter key for Delete node.</summary>
+        /// <summary>CommandDispatcher key for Delete node.</summary>
         public const string DeleteNodeCommand = "smartart.delete-node";
 
-        /// <summary>CommandRouter key for Get node count.</summary>
+        /// <summary>CommandDispatcher key for Get node count.</summary>
         public const string GetNodeCountCommand = "smartart.get-node-count";
 
         /// <summary>
@@ -146,7 +146,7 @@ public static partial class ServiceRegistry
         };
 
         /// <summary>
-        /// Forwards the add_smart_art action to its service implementation.
+        /// Forwards the add-smart-art action to its service implementation.
         /// </summary>
         public static string ForwardAddSmartArt(
             string sessionId,
@@ -173,7 +173,7 @@ public static partial class ServiceRegistry
         }
 
         /// <summary>
-        /// Forwards the add_node action to its service implementation.
+        /// Forwards the add-node action to its service implementation.
         /// </summary>
         public static string ForwardAddNode(
             string sessionId,

@@ -9,8 +9,7 @@
 namespace Ralvetor.PowerPointMcp.Generated;
 
 /// <summary>
-/// Service registry for dependency injection wiring.
-/// Provides factory functions to create OperationContext from DI-resolved session manager.
+/// Service registry: per-category action constants, routing and dispatch to the Core commands.
 /// </summary>
 #pragma warning disable CS1591
 public static partial class ServiceRegistry
@@ -19,7 +18,7 @@ public static partial class ServiceRegistry
 
     public static partial class Chart
     {
-        public sealed partial record SetAxisTitleRequest(int SlideIndex, int ShapeIndex, string AxisType, string Title);
+        public sealed record SetAxisTitleRequest(int SlideIndex, int ShapeIndex, string AxisType, string Title);
 
         public sealed record GetAxisTitleRequest(int SlideIndex, int ShapeIndex, string AxisType);
 

@@ -4,7 +4,7 @@ namespace Ralvetor.PowerPointMcp.Generated;
 
 using System.Text.Json.Serialization;
 
-// === ENUMS FOR SHAPE FORMAT PARAMETERS ===
+// === ACTION ENUMS FOR THE TEXTFRAME AND TABLE CATEGORIES ===
 
 /// <summary>
 /// All values for TextFrameAction
