@@ -20,7 +20,7 @@ public class ChartImageExportTests : IDisposable
 
     private static double[] Numbers(JsonElement list) => list.EnumerateArray().Select(v => v.GetDouble()).ToArray();
 
-    /// <summary>Adds a bar chart on slide 1 the way the MCP server does (RouteAction with lists).</summary>
+    /// <summary>Adds a chart (a bar chart unless another type is given) on slide 1 the way the MCP server does (RouteAction with lists).</summary>
     private JsonElement AddChart(string chartType = "bar") => JsonDocument.Parse(ServiceRegistry.Chart.RouteAction(
         ChartAction.AddChart, ppt.SessionId, ppt.Dispatcher.Forward, slideIndex: 1, chartType: chartType, left: 10, top: 10, width: 400, height: 300,
         categories: ["Q1", "Q2", "Q3"], seriesName: "Sales", values: [1, 2.5, 3])).RootElement;

@@ -51,8 +51,8 @@ public sealed class CommandDispatcher
                 return DispatchSession(action, sessionId, args);
             return category switch
             {
-                ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var a)
-                    ? ServiceRegistry.Slide.DispatchToCore(slide, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Slide.Category => ServiceRegistry.Slide.TryParseAction(action, out var s)
+                    ? ServiceRegistry.Slide.DispatchToCore(slide, s, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Table.Category => ServiceRegistry.Table.TryParseAction(action, out var t)
                     ? ServiceRegistry.Table.DispatchToCore(table, t, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.SmartArt.Category => ServiceRegistry.SmartArt.TryParseAction(action, out var sa)
@@ -71,10 +71,10 @@ public sealed class CommandDispatcher
                     ? ServiceRegistry.Image.DispatchToCore(image, i, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 ServiceRegistry.Export.Category => ServiceRegistry.Export.TryParseAction(action, out var e)
                     ? ServiceRegistry.Export.DispatchToCore(export, e, Sessions.Get(sessionId), args) : UnknownAction(category, action),
-                ServiceRegistry.Shape.Category => ServiceRegistry.Shape.TryParseAction(action, out var sa)
-                    ? ServiceRegistry.Shape.DispatchToCore(shape, sa, Sessions.Get(sessionId), args) : UnknownAction(category, action),
-                ServiceRegistry.TextFrame.Category => ServiceRegistry.TextFrame.TryParseAction(action, out var a)
-                    ? ServiceRegistry.TextFrame.DispatchToCore(textFrame, a, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.Shape.Category => ServiceRegistry.Shape.TryParseAction(action, out var sh)
+                    ? ServiceRegistry.Shape.DispatchToCore(shape, sh, Sessions.Get(sessionId), args) : UnknownAction(category, action),
+                ServiceRegistry.TextFrame.Category => ServiceRegistry.TextFrame.TryParseAction(action, out var tf)
+                    ? ServiceRegistry.TextFrame.DispatchToCore(textFrame, tf, Sessions.Get(sessionId), args) : UnknownAction(category, action),
                 _ => Error($"Unknown category '{category}'."),
             };
         }
